@@ -1,0 +1,11 @@
+namespace LFSPoints.Championships.Flags
+{
+    public enum SkillTypes
+    {
+        Newbie = 0,
+        Learner = 1,
+        OK = 2,
+        Quick = 3,
+        Pro = 4,
+    }
+}

@@ -1,0 +1,4 @@
+public enum ImmediateStartFlags {
+	No = 0,
+	Yes = 1
+}

@@ -1,0 +1,5 @@
+public enum WindFlags {
+	None = 0,
+	Low = 1,
+	High = 2
+}

@@ -1,0 +1,244 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Collections.Generic;
+
+namespace LFSPoints.Replays
+{
+	/// <summary>
+	/// Class that represents an LFSManager replay
+	/// </summary>
+	public class Replay
+	{
+		#region Private Fields
+		
+		private const string Header = "LFSMPR";
+		private const int HeaderLength = 80;
+		private const byte ReplayVersion = 88;
+		
+		private string shortTrackName;
+		
+		#endregion
+		
+		#region Public Fields
+		
+		public byte ImmediateStart;
+		public byte Skill;
+		public byte Wind;
+		public byte NumPlayers;
+		public byte Config;
+		public byte Reversed;
+		public byte Weather;
+		public byte NumFinished;
+		public byte LapsByte;
+		public int Rules;
+		public int Flags;
+		
+		public string LFSVersion;
+		public string TrackName;
+		public string FileName;
+		
+		public DateTime StartTime;
+		public DateTime CreationDate;
+		
+		#endregion
+		
+		#region Properties
+		
+		public string ShortTrackName
+		{
+			get {
+				if (shortTrackName == null) {
+					return string.Empty;
+				}
+				return shortTrackName;
+			}
+			set { shortTrackName = value; }
+		}
+		
+		public int LapsHours
+		{
+			get {
+				// LapsCount given by replay file is not extensive, this is a simple port of LFSManager code
+				if (LapsByte >= 100 && LapsByte <= 190) {
+					return (LapsByte - 100) * 10 + 100;
+				} else if (LapsByte >= 191 && LapsByte <= 238) {
+					return LapsByte - 190;
+				} else {
+					return LapsByte;
+				}
+			}
+		}
+		
+		#endregion
+		
+		public List<Result> Results = new List<Result>();
+		
+		#region Constructors
+		
+		public Replay()
+		{
+		}
+		
+		public Replay(string fileName)
+		{
+			Parse(fileName);
+		}
+		
+		#endregion
+		
+		#region Public Methods
+		
+		/// <summary>
+		/// Parse the replay file (actually only works for .lfsr files)
+		/// </summary>
+		/// <param name="fileName">Name of the lfsr file</param>
+		public void Parse(string fileName)
+		{
+			using (FileStream fs = new FileStream(fileName, FileMode.Open)) {
+				using (BinaryReader br = new BinaryReader(fs)) {
+					byte[] header = new byte[HeaderLength];
+					br.Read(header, 0, HeaderLength);
+					
+					// Check the file is right
+					if (GetString(header, 0, 6) != Header) {
+						throw new LFSReplayException(string.Format("Incorrect header found in replay file '{0}'", fileName));
+					}
+					
+					FileInfo fi = new FileInfo(fileName);
+					this.CreationDate = fi.CreationTimeUtc;
+					this.FileName = fileName;
+					
+					this.ImmediateStart = GetByte(header, 9);
+					
+					this.Rules = GetInt(header, 12);
+					
+					this.Flags = GetInt(header, 16);
+					
+					this.LapsByte = GetByte(header, 20);
+					this.Skill = GetByte(header, 21);
+					this.Wind = GetByte(header, 22);
+					this.NumPlayers = GetByte(header, 23);
+
+					this.LFSVersion = GetString(header, 24, 8);
+					this.shortTrackName = GetString(header, 32, 4);
+					DateTime dtime = new DateTime(1970, 1, 1, 0, 0, 0);
+					this.StartTime = dtime.AddSeconds(GetInt(header, 36)).ToLocalTime();
+					this.TrackName = GetString(header, 40, 32);
+
+					this.Config = GetByte(header, 72);
+					this.Reversed = GetByte(header, 73);
+					this.Weather = GetByte(header, 74);
+					this.NumFinished = GetByte(header, 75);
+
+					int finalPosition = 1;
+					// Read all X times where X is the number of people that finished
+					for (int i = 0; i < NumFinished * HeaderLength; i += HeaderLength) {
+						// Read the next 80 bytes
+						br.Read(header, 0, HeaderLength);
+
+						Result r = new Result();
+						r.FinalPosition = finalPosition;
+						r.PlayerName = GetString(header, 0, 24);
+						r.NumberPlate = GetString(header, 24, 8);
+						r.ShortCarName = GetString(header, 32, 4);
+						r.LFSUserName = GetString(header, 36, 24);
+						r.LapsDone = GetWord(header, 60);
+						r.PlayerFlags = GetWord(header, 62);
+						r.ConfirmFlags = GetByte(header, 64);
+						r.NumberOfStops = GetByte(header,65);
+						r.PenaltySeconds = GetWord(header,66);
+						if ((byte)LFSVersion[3] >= ReplayVersion) {
+							r.OverallTime = new Time(GetInt(header, 68));
+							r.BestLapTime = new Time(GetInt(header, 72));
+						} else {
+							r.OverallTime = new Time((int)GetByte(header,68),(int)GetByte(header,69),(int)GetByte(header,70),(int)GetByte(header,71));
+							r.BestLapTime = new Time((int)GetByte(header,72),(int)GetByte(header,73),(int)GetByte(header,74),(int)GetByte(header,75));
+						}
+						r.StartPosition = GetByte(header, 77);
+						r.HandicapMass = GetByte(header, 78);
+						r.IntakeRestriction = GetByte(header, 79);
+						Results.Add(r);
+						
+						finalPosition += 1;
+					}
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Checks if a certrant rule is present in the rules byte
+		/// </summary>
+		/// <param name="rulesFlag">The rules flag to check</param>
+		/// <returns>True if the flag is present</returns>
+		public bool CheckFlag(RuleFlags rulesFlag)
+		{
+			if ((Rules & (int)rulesFlag) == (int)rulesFlag) {
+				return true;
+			} else {
+				return false;
+			}
+		}
+		
+		#endregion
+		
+		public override string ToString()
+		{
+			return(Path.GetFileNameWithoutExtension(FileName));
+		}
+		
+		#region Private Methods
+		
+		private byte GetByte(byte[] data, int index)
+		{
+			return data[index];
+		}
+		
+		private char GetChar(byte[] data, int index)
+		{
+			return (char)data[index];
+		}
+		
+		private string GetString(byte[] data, int index, int count)
+		{
+			string sReturn = null;
+			
+			char[] letters = (Encoding.ASCII.GetString(data,index,count)).ToCharArray();
+			foreach(char letter in letters)
+			{
+				if (letter != 0) {
+					sReturn += letter;
+				}
+			}
+
+			return sReturn;
+		}
+		
+		private short GetWord(byte[] data, int index)
+		{
+			return BitConverter.ToInt16(data,index);
+		}
+		
+		private int GetInt(byte[] data, int index)
+		{
+			return BitConverter.ToInt32(data,index);
+		}
+		
+		#endregion
+	}
+	
+	public class LFSReplayException : System.ApplicationException
+	{
+		public LFSReplayException(string message) : base(message)
+		{
+		}
+		
+		public LFSReplayException(string message, Exception innerException) : base(message, innerException)
+		{
+		}
+		
+		public LFSReplayException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+	}
+}
