@@ -3,7 +3,9 @@ using System.IO;
 using System.Text;
 using System.Collections.Generic;
 
-namespace LFSPoints.Replays
+using LFSPoints.Replays;
+
+namespace LFSPoints.Championships
 {
 	/// <summary>
 	/// Class that represents an LFSManager replay
@@ -22,21 +24,24 @@ namespace LFSPoints.Replays
 		
 		#region Public Fields
 		
-		public byte ImmediateStart;
-		public byte Skill;
-		public byte Wind;
+		public bool ImmediateStart;
+		public Flags.SkillTypes Skill;
+		public Flags.WindTypes Wind;
 		public byte NumPlayers;
 		public byte Config;
-		public byte Reversed;
-		public byte Weather;
+		public bool Reversed;
+		public Flags.WeatheTypes Weather;
 		public byte NumFinished;
 		public byte LapsByte;
 		public int Rules;
-		public int Flags;
+		public Flags.HostFlags Flags;
+		public bool Excluded;
 		
 		public string LFSVersion;
 		public string TrackName;
 		public string FileName;
+		public string Name = string.Empty;
+		public string PointsAllocationTitle;
 		
 		public DateTime StartTime;
 		public DateTime CreationDate;
@@ -56,7 +61,29 @@ namespace LFSPoints.Replays
 			set { shortTrackName = value; }
 		}
 		
-		public int LapsHours
+		public string FriendlyName
+		{
+			get {
+				if (string.IsNullOrEmpty(Name)) {
+					return Path.GetFileNameWithoutExtension(FileName);
+				}
+				return Name;
+			}
+		}
+		
+		public ReplayType Type
+		{
+			get {
+				if (CheckFlag(RuleFlags.Qualify)) {
+					return ReplayType.Qualifying;
+				} else if (Laps == 0) {
+					return ReplayType.Practice;
+				}
+				return ReplayType.Race;
+			}
+		}
+		
+		public int Laps
 		{
 			get {
 				// LapsCount given by replay file is not extensive, this is a simple port of LFSManager code
@@ -72,7 +99,12 @@ namespace LFSPoints.Replays
 		
 		#endregion
 		
-		public List<Result> Results = new List<Result>();
+		private List<Result> results = new List<Result>();
+		
+		public Result[] Results
+		{
+			get { return results.ToArray(); }
+		}
 		
 		#region Constructors
 		
@@ -102,22 +134,22 @@ namespace LFSPoints.Replays
 					
 					// Check the file is right
 					if (GetString(header, 0, 6) != Header) {
-						throw new LFSReplayException(string.Format("Incorrect header found in replay file '{0}'", fileName));
+						throw new ReplayException(string.Format("Incorrect header found in replay file '{0}'", fileName));
 					}
 					
 					FileInfo fi = new FileInfo(fileName);
 					this.CreationDate = fi.CreationTimeUtc;
 					this.FileName = fileName;
 					
-					this.ImmediateStart = GetByte(header, 9);
+					this.ImmediateStart = GetByte(header, 9) == 1;
 					
 					this.Rules = GetInt(header, 12);
 					
-					this.Flags = GetInt(header, 16);
+					this.Flags = (Flags.HostFlags)GetInt(header, 16);
 					
 					this.LapsByte = GetByte(header, 20);
-					this.Skill = GetByte(header, 21);
-					this.Wind = GetByte(header, 22);
+					this.Skill = (Flags.SkillTypes)GetByte(header, 21);
+					this.Wind = (Flags.WindTypes)GetByte(header, 22);
 					this.NumPlayers = GetByte(header, 23);
 
 					this.LFSVersion = GetString(header, 24, 8);
@@ -127,8 +159,8 @@ namespace LFSPoints.Replays
 					this.TrackName = GetString(header, 40, 32);
 
 					this.Config = GetByte(header, 72);
-					this.Reversed = GetByte(header, 73);
-					this.Weather = GetByte(header, 74);
+					this.Reversed = GetByte(header, 73) == 1;
+					this.Weather = (Flags.WeatheTypes)GetByte(header, 74);
 					this.NumFinished = GetByte(header, 75);
 
 					int finalPosition = 1;
@@ -144,8 +176,8 @@ namespace LFSPoints.Replays
 						r.ShortCarName = GetString(header, 32, 4);
 						r.LFSUserName = GetString(header, 36, 24);
 						r.LapsDone = GetWord(header, 60);
-						r.PlayerFlags = GetWord(header, 62);
-						r.ConfirmFlags = GetByte(header, 64);
+						r.PlayerFlags = (Flags.PlayerFlags)GetWord(header, 62);
+						r.ConfirmFlags = (Flags.ConfirmFlags)GetByte(header, 64);
 						r.NumberOfStops = GetByte(header,65);
 						r.PenaltySeconds = GetWord(header,66);
 						if ((byte)LFSVersion[3] >= ReplayVersion) {
@@ -158,7 +190,7 @@ namespace LFSPoints.Replays
 						r.StartPosition = GetByte(header, 77);
 						r.HandicapMass = GetByte(header, 78);
 						r.IntakeRestriction = GetByte(header, 79);
-						Results.Add(r);
+						AddResult(r);
 						
 						finalPosition += 1;
 					}
@@ -177,6 +209,63 @@ namespace LFSPoints.Replays
 				return true;
 			} else {
 				return false;
+			}
+		}
+		
+		public void AddResult(Result result)
+		{
+			result.Replay = this;
+			results.Add(result);
+		}
+		
+		public void RemoveResult(Result result)
+		{
+			results.Remove(result);
+		}
+		
+		/// <summary>
+		/// Orders the results by laps done (more first), then by overall time, and numbers their final positions
+		/// </summary>
+		public void SortResults()
+		{
+			results.Sort(delegate(Result a, Result b) {
+				if (a.LapsDone != b.LapsDone) {
+					return b.LapsDone.CompareTo(a.LapsDone);
+				}
+				return a.OverallTime.CompareTo(b.OverallTime);
+			});
+			for (int i = 0; i < results.Count; i++) {
+				results[i].FinalPosition = i + 1;
+			}
+		}
+		
+		/// <summary>
+		/// Gets the laps a result has done as a percentage of the most laps done by any result in the replay
+		/// </summary>
+		public float GetPercentageComplete(Result result)
+		{
+			int mostLaps = 0;
+			foreach (Result r in results) {
+				mostLaps = Math.Max(mostLaps, r.LapsDone);
+			}
+			return result.LapsDone * 100f / mostLaps;
+		}
+		
+		/// <summary>
+		/// Takes the grid positions of this replay's drivers from their positions in a qualifying replay
+		/// </summary>
+		/// <param name="qualifying">The qualifying replay</param>
+		public void AddQualifying(Replay qualifying)
+		{
+			if (qualifying.Type != ReplayType.Qualifying) {
+				throw new ReplayException(string.Format("The replay '{0}' is not a qualifying replay.", qualifying.FriendlyName));
+			}
+			foreach (Result result in results) {
+				foreach (Result qualifyingResult in qualifying.results) {
+					if (qualifyingResult.PlayerName == result.PlayerName) {
+						result.StartPosition = (byte)qualifyingResult.FinalPosition;
+					}
+				}
 			}
 		}
 		
@@ -227,17 +316,17 @@ namespace LFSPoints.Replays
 		#endregion
 	}
 	
-	public class LFSReplayException : System.ApplicationException
+	public class ReplayException : System.ApplicationException
 	{
-		public LFSReplayException(string message) : base(message)
+		public ReplayException(string message) : base(message)
 		{
 		}
 		
-		public LFSReplayException(string message, Exception innerException) : base(message, innerException)
+		public ReplayException(string message, Exception innerException) : base(message, innerException)
 		{
 		}
 		
-		public LFSReplayException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		public ReplayException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
 		}
 	}

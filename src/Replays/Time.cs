@@ -1,6 +1,6 @@
 using System;
 
-namespace LFSPoints.Replays
+namespace LFSPoints.Championships
 {
     public struct Time : IComparable<Time>
     {
@@ -31,6 +31,11 @@ namespace LFSPoints.Replays
             get { return milliseconds; }
         }
 
+        public bool IsZero
+        {
+            get { return totalMilliseconds == 0; }
+        }
+
         public Time(int totalMilliseconds)
         {
             this.totalMilliseconds = totalMilliseconds;
@@ -49,7 +54,15 @@ namespace LFSPoints.Replays
             hours = (int) Math.Floor(minutes / 60d);
             this.minutes = minutes - (hours * 60);
             this.seconds = seconds;
-            this.milliseconds = hundreths;
+            this.milliseconds = hundreths * 10 + milliseconds;
+        }
+
+        /// <summary>
+        /// Gets the average speed over a distance covered in this time, in that distance's units per hour.
+        /// </summary>
+        public double GetAverageSpeed(double distance)
+        {
+            return distance / (totalMilliseconds / 3600000.0);
         }
 
         public int CompareTo(Time time)
@@ -82,11 +95,11 @@ namespace LFSPoints.Replays
             }
             if (Milliseconds < 10)
             {
-                str += string.Format("{0}00", Milliseconds);
+                str += string.Format("00{0}", Milliseconds);
             }
             else if (Milliseconds < 100)
             {
-                str += string.Format("{0}0", Milliseconds);
+                str += string.Format("0{0}", Milliseconds);
             }
             else
             {

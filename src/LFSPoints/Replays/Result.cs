@@ -1,6 +1,7 @@
 using System;
+using LFSPoints.Replays;
 
-namespace LFSPoints.Replays {
+namespace LFSPoints.Championships {
 
 	public class Result: IComparable<Result> {
 
@@ -10,9 +11,9 @@ namespace LFSPoints.Replays {
 		public string PlayerName;
 		public string ShortCarName;
 		public short LapsDone;
-		public short PlayerFlags;
+		public Flags.PlayerFlags PlayerFlags;
 		public short PenaltySeconds;
-		public byte ConfirmFlags;
+		public Flags.ConfirmFlags ConfirmFlags;
 		public byte NumberOfStops;
 		public byte StartPosition;
 		public byte HandicapMass;
@@ -20,10 +21,24 @@ namespace LFSPoints.Replays {
 		public Time BestLapTime;
 		public Time OverallTime;
 		public int FinalPosition;
-		public int PositionsClimbed;
+		public bool Excluded;
+		internal Replay Replay;
 		#endregion
 
 		#region Custom Properties
+		public int PositionsClimbed {
+			get {
+				if (StartPosition == 0) {
+					return 0;
+				}
+				return StartPosition - FinalPosition;
+			}
+		}
+
+		public ReplayType Type {
+			get { return Replay.Type; }
+		}
+
 		public string DisplayName {
 			get {
 				if (LFSUserName == null || LFSUserName == String.Empty) {
@@ -63,14 +78,14 @@ namespace LFSPoints.Replays {
 
 		#region Custom Methods
 		public bool CheckFlag(PlayerFlags playerFlag) {
-			if ((PlayerFlags & (int)playerFlag) == (int)playerFlag) {
+			if (((int)PlayerFlags & (int)playerFlag) == (int)playerFlag) {
 				return true;
 			}
 			return false;
 		}
 
 		public bool CheckFlag(ConfirmFlags confirmationFlag) {
-			if ((ConfirmFlags & (int)confirmationFlag) == (int)confirmationFlag) {
+			if (((int)ConfirmFlags & (int)confirmationFlag) == (int)confirmationFlag) {
 				return true;
 			}
 			return false;

@@ -218,7 +218,7 @@ namespace LFSPoints.Championships
                         continue;
 
                     // Check to see if DQ's have to be exlucded
-                    if (pa.Points[replayPosition] != 0 && pa.OmitDisqualified && ((replayResult.ConfirmFlags & Flags.ConfirmFlags.Disqualified) == Flags.ConfirmFlags.Disqualified))
+                    if (pa.Points[replayPosition] != 0 && pa.OmitDisqualified && ((replayResult.ConfirmFlags & Flags.ConfirmFlags.Disqualified) != 0))
                         continue;
                     
                     // Add the points to the player, making an entry in the dictionary if ther ewasn't one
@@ -314,6 +314,14 @@ namespace LFSPoints.Championships
         public PointsCollection CaculateTeamPointsWithAdjustments(PointsCollection driverPoints)
         {
             Dictionary<string, int> unsortedPoints = this.CalculateTeamPoints(driverPoints);
+
+            // And now apply the team point adjustments before sorting
+            foreach (KeyValuePair<string, int> pair in this.teamPointAdjustments)
+            {
+                if (unsortedPoints.ContainsKey(pair.Key))
+                    unsortedPoints[pair.Key] += pair.Value;
+            }
+
             return this.SortPoints(unsortedPoints);
         }
         public int GetTeamPointsAdjustment(string teamName)
