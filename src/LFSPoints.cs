@@ -53,6 +53,7 @@ namespace LFSPoints
                 if (File.Exists(SettingsFile))
                 {
                     Settings.Load(SettingsFile);
+                    ValidateConfig();
                 }
                 else
                 {

@@ -4,7 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using LFSPoints.Replays;
+using LFSPoints.Championships;
+using LFSPoints.Tracks;
 
 namespace LFSPoints
 {
@@ -50,6 +51,22 @@ namespace LFSPoints
         private DataGridViewTextBoxColumn overallTimeColumn;
         private ContextMenuStrip resultsContextMenuStrip;
         private ToolStripMenuItem propertiesToolStripMenuItem;
+        private Label nameLabel;
+        private TextBox nameTextBox;
+        private Button okButton;
+        private Button cancelButton;
+
+        /// <summary>Gets the replay's name as it was edited.</summary>
+        public string ReplayName
+        {
+            get { return nameTextBox.Text; }
+        }
+
+        /// <summary>Gets whether the replay's name was edited.</summary>
+        public bool ReplayNameChanged
+        {
+            get { return ReplayName != replay.FriendlyName; }
+        }
 
         public ReplayPropertiesDialog(Replay replay)
         {
@@ -60,12 +77,10 @@ namespace LFSPoints
             Text = string.Format("{0} Properties", Path.GetFileNameWithoutExtension(replay.FileName));
             fileNameDisplayLabel.Text = Path.GetFileName(replay.FileName);
             creationDateDisplayLabel.Text = replay.CreationDate.ToString();
-            int index = replay.Config - 1;
-            trackNameDisplayLabel.Text =
-                string.Format("{0} {1} {2}", replay.TrackName, Settings.Tracks[replay.TrackName][index],
-                              Championships.Championship.GetRevText(replay));
+            nameTextBox.Text = replay.FriendlyName;
+            trackNameDisplayLabel.Text = TrackManager.GetTrackName(replay.TrackName, replay.Config, replay.Reversed);
             flagsDisplayLabel.Text = replay.Flags.ToString();
-            lapsDisplayLabel.Text = replay.LapsHours.ToString();
+            lapsDisplayLabel.Text = replay.Laps.ToString();
             lfsVersionDisplayLabel.Text = replay.LFSVersion;
             numFinishedDisplayLabel.Text = string.Format("{0} / {1}", replay.NumFinished, replay.NumPlayers);
             rulesDisplayLabel.Text = replay.Rules.ToString();
@@ -79,14 +94,14 @@ namespace LFSPoints
             }
             switch (replay.ImmediateStart)
             {
-                case 0x01:
+                case true:
                     immediateStartDisplayLabel.Text = ImmediateStartFlags.Yes.ToString();
                     break;
                 default:
                     immediateStartDisplayLabel.Text = ImmediateStartFlags.No.ToString();
                     break;
             }
-            switch (replay.Skill)
+            switch ((byte)replay.Skill)
             {
                 case (byte)(0x01):
                     skillDisplayLabel.Text = SkillFlags.Learner.ToString();
@@ -104,7 +119,7 @@ namespace LFSPoints
                     skillDisplayLabel.Text = SkillFlags.Pro.ToString();
                     break;
             }
-            switch (replay.Weather)
+            switch ((byte)replay.Weather)
             {
                 case 0x00:
                     weatherDisplayLabel.Text = WeatherFlags.Clear.ToString();
@@ -116,7 +131,7 @@ namespace LFSPoints
                     weatherDisplayLabel.Text = WeatherFlags.Sunset.ToString();
                     break;
             }
-            switch (replay.Wind)
+            switch ((byte)replay.Wind)
             {
                 case 0x01:
                     windDisplayLabel.Text = WindFlags.Low.ToString();
@@ -191,6 +206,10 @@ namespace LFSPoints
             this.overallTimeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.resultsContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.propertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.nameLabel = new System.Windows.Forms.Label();
+            this.nameTextBox = new System.Windows.Forms.TextBox();
+            this.okButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
             this.tabControl.SuspendLayout();
             this.replayTabPage.SuspendLayout();
             this.resultsTabPage.SuspendLayout();
@@ -237,6 +256,8 @@ namespace LFSPoints
             this.replayTabPage.Controls.Add(this.creationDateLabel);
             this.replayTabPage.Controls.Add(this.fileNameDisplayLabel);
             this.replayTabPage.Controls.Add(this.fileNameLabel);
+            this.replayTabPage.Controls.Add(this.nameLabel);
+            this.replayTabPage.Controls.Add(this.nameTextBox);
             this.replayTabPage.Location = new System.Drawing.Point(4, 22);
             this.replayTabPage.Name = "replayTabPage";
             this.replayTabPage.Padding = new System.Windows.Forms.Padding(3);
@@ -479,6 +500,42 @@ namespace LFSPoints
             this.fileNameLabel.TabIndex = 0;
             this.fileNameLabel.Text = "File Name:";
             // 
+            // nameLabel
+            // 
+            this.nameLabel.AutoSize = true;
+            this.nameLabel.Location = new System.Drawing.Point(10, 290);
+            this.nameLabel.Name = "nameLabel";
+            this.nameLabel.Size = new System.Drawing.Size(38, 13);
+            this.nameLabel.TabIndex = 26;
+            this.nameLabel.Text = "Name:";
+            // 
+            // nameTextBox
+            // 
+            this.nameTextBox.Location = new System.Drawing.Point(110, 287);
+            this.nameTextBox.Name = "nameTextBox";
+            this.nameTextBox.Size = new System.Drawing.Size(180, 20);
+            this.nameTextBox.TabIndex = 27;
+            // 
+            // okButton
+            // 
+            this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.okButton.Location = new System.Drawing.Point(155, 368);
+            this.okButton.Name = "okButton";
+            this.okButton.Size = new System.Drawing.Size(75, 23);
+            this.okButton.TabIndex = 1;
+            this.okButton.Text = "OK";
+            this.okButton.UseVisualStyleBackColor = true;
+            // 
+            // cancelButton
+            // 
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Location = new System.Drawing.Point(236, 368);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(75, 23);
+            this.cancelButton.TabIndex = 2;
+            this.cancelButton.Text = "Cancel";
+            this.cancelButton.UseVisualStyleBackColor = true;
+            // 
             // resultsTabPage
             // 
             this.resultsTabPage.Controls.Add(this.resultsDataGridView);
@@ -557,13 +614,17 @@ namespace LFSPoints
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(317, 366);
+            this.AcceptButton = this.okButton;
+            this.CancelButton = this.cancelButton;
+            this.ClientSize = new System.Drawing.Size(317, 396);
             this.Controls.Add(this.tabControl);
+            this.Controls.Add(this.okButton);
+            this.Controls.Add(this.cancelButton);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
-            this.MaximumSize = new System.Drawing.Size(325, 400);
+            this.MaximumSize = new System.Drawing.Size(325, 430);
             this.MinimizeBox = false;
-            this.MinimumSize = new System.Drawing.Size(325, 400);
+            this.MinimumSize = new System.Drawing.Size(325, 430);
             this.Name = "ReplayPropertiesDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -595,7 +656,7 @@ namespace LFSPoints
         {
             if (resultsDataGridView.SelectedRows.Count == 0)
             {
-                Program.MessageInfo("No replay result selected.");
+                Program.ShowInfo("No replay result selected.");
                 return;
             }
             int index = resultsDataGridView.SelectedRows[0].Index;

@@ -6,9 +6,7 @@ using LFSPoints.Championships;
 using LFSPoints.Properties;
 using System.IO;
 using LFSPoints.Extensions;
-using LFSPoints.Tasks;
 using System.ComponentModel;
-using LFSPoints.Forms.Tasks;
 
 namespace LFSPoints.Forms
 {
@@ -624,14 +622,12 @@ namespace LFSPoints.Forms
             // 
             this.toolStripSeparator13.Name = "toolStripSeparator13";
             this.toolStripSeparator13.Size = new System.Drawing.Size(163, 6);
-            this.toolStripSeparator13.Visible = false;
             // 
             // adjustTeamPointsToolStripMenuItem
             // 
             this.adjustTeamPointsToolStripMenuItem.Name = "adjustTeamPointsToolStripMenuItem";
             this.adjustTeamPointsToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
             this.adjustTeamPointsToolStripMenuItem.Text = "Adjust Team Points";
-            this.adjustTeamPointsToolStripMenuItem.Visible = false;
             this.adjustTeamPointsToolStripMenuItem.Click += new System.EventHandler(this.OnAdjustTeamPointsMenuClick);
             // 
             // championshipTabPage

@@ -5,19 +5,20 @@ using System.Windows.Forms;
 
 namespace LFSPoints {
 
-	public class CustomisePointsDialog : Form {
+	public class AdjustPointsDialog : Form {
 
 		#region Fields
 		private IContainer components;
+		private Label captionLabel;
 		private Label driverLabel;
-		private ComboBox driverComboBox;
+		private TextBox valueTextBox;
 		private Label adjustLabel;
 		private NumericUpDown adjustNumericUpDown;
 		private Label pointsLabel;
 		private TextBox pointsTextBox;
 		private Button closeButton;
 		private Button applyButton;
-		private Championships.Championship championship;
+		private int points;
 		#endregion
 
 		#region Overridden Methods
@@ -31,9 +32,10 @@ namespace LFSPoints {
 
 		#region Layout
 		private void InitializeComponent() {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomisePointsDialog));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AdjustPointsDialog));
+			this.captionLabel = new System.Windows.Forms.Label();
 			this.driverLabel = new System.Windows.Forms.Label();
-			this.driverComboBox = new System.Windows.Forms.ComboBox();
+			this.valueTextBox = new System.Windows.Forms.TextBox();
 			this.adjustLabel = new System.Windows.Forms.Label();
 			this.adjustNumericUpDown = new System.Windows.Forms.NumericUpDown();
 			this.pointsLabel = new System.Windows.Forms.Label();
@@ -43,28 +45,35 @@ namespace LFSPoints {
 			((System.ComponentModel.ISupportInitialize)(this.adjustNumericUpDown)).BeginInit();
 			this.SuspendLayout();
 			// 
+			// captionLabel
+			// 
+			this.captionLabel.AutoSize = true;
+			this.captionLabel.Location = new System.Drawing.Point(13, 13);
+			this.captionLabel.Name = "captionLabel";
+			this.captionLabel.Size = new System.Drawing.Size(190, 13);
+			this.captionLabel.TabIndex = 8;
+			// 
 			// driverLabel
 			// 
 			this.driverLabel.AutoSize = true;
-			this.driverLabel.Location = new System.Drawing.Point(13, 13);
+			this.driverLabel.Location = new System.Drawing.Point(13, 38);
 			this.driverLabel.Name = "driverLabel";
 			this.driverLabel.Size = new System.Drawing.Size(38, 13);
 			this.driverLabel.TabIndex = 0;
-			this.driverLabel.Text = "Driver:";
+			this.driverLabel.Text = "Name:";
 			// 
-			// driverComboBox
+			// valueTextBox
 			// 
-			this.driverComboBox.FormattingEnabled = true;
-			this.driverComboBox.Location = new System.Drawing.Point(57, 10);
-			this.driverComboBox.Name = "driverComboBox";
-			this.driverComboBox.Size = new System.Drawing.Size(223, 21);
-			this.driverComboBox.TabIndex = 1;
-			this.driverComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSelectedDriverChanged);
+			this.valueTextBox.Location = new System.Drawing.Point(57, 35);
+			this.valueTextBox.Name = "valueTextBox";
+			this.valueTextBox.ReadOnly = true;
+			this.valueTextBox.Size = new System.Drawing.Size(223, 20);
+			this.valueTextBox.TabIndex = 1;
 			// 
 			// adjustLabel
 			// 
 			this.adjustLabel.AutoSize = true;
-			this.adjustLabel.Location = new System.Drawing.Point(13, 45);
+			this.adjustLabel.Location = new System.Drawing.Point(13, 70);
 			this.adjustLabel.Name = "adjustLabel";
 			this.adjustLabel.Size = new System.Drawing.Size(39, 13);
 			this.adjustLabel.TabIndex = 2;
@@ -72,7 +81,7 @@ namespace LFSPoints {
 			// 
 			// adjustNumericUpDown
 			// 
-			this.adjustNumericUpDown.Location = new System.Drawing.Point(57, 43);
+			this.adjustNumericUpDown.Location = new System.Drawing.Point(57, 68);
 			this.adjustNumericUpDown.Maximum = new decimal(new int[] {
             1000,
             0,
@@ -91,7 +100,7 @@ namespace LFSPoints {
 			// pointsLabel
 			// 
 			this.pointsLabel.AutoSize = true;
-			this.pointsLabel.Location = new System.Drawing.Point(13, 75);
+			this.pointsLabel.Location = new System.Drawing.Point(13, 100);
 			this.pointsLabel.Name = "pointsLabel";
 			this.pointsLabel.Size = new System.Drawing.Size(39, 13);
 			this.pointsLabel.TabIndex = 4;
@@ -99,7 +108,7 @@ namespace LFSPoints {
 			// 
 			// pointsTextBox
 			// 
-			this.pointsTextBox.Location = new System.Drawing.Point(57, 72);
+			this.pointsTextBox.Location = new System.Drawing.Point(57, 97);
 			this.pointsTextBox.Name = "pointsTextBox";
 			this.pointsTextBox.ReadOnly = true;
 			this.pointsTextBox.Size = new System.Drawing.Size(223, 20);
@@ -108,7 +117,7 @@ namespace LFSPoints {
 			// closeButton
 			// 
 			this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.closeButton.Location = new System.Drawing.Point(205, 107);
+			this.closeButton.Location = new System.Drawing.Point(205, 132);
 			this.closeButton.Name = "closeButton";
 			this.closeButton.Size = new System.Drawing.Size(75, 23);
 			this.closeButton.TabIndex = 6;
@@ -118,33 +127,35 @@ namespace LFSPoints {
 			// applyButton
 			// 
 			this.applyButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.applyButton.Location = new System.Drawing.Point(124, 107);
+			this.applyButton.Location = new System.Drawing.Point(124, 132);
 			this.applyButton.Name = "applyButton";
 			this.applyButton.Size = new System.Drawing.Size(75, 23);
 			this.applyButton.TabIndex = 7;
 			this.applyButton.Text = "Apply";
 			this.applyButton.UseVisualStyleBackColor = true;
-			this.applyButton.Click += new System.EventHandler(this.OnApplyButtonClick);
 			// 
-			// CustomisePointsDialog
+			// AdjustPointsDialog
 			// 
+			this.AcceptButton = this.applyButton;
+			this.CancelButton = this.closeButton;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(292, 141);
+			this.ClientSize = new System.Drawing.Size(292, 166);
 			this.Controls.Add(this.applyButton);
 			this.Controls.Add(this.closeButton);
 			this.Controls.Add(this.pointsTextBox);
 			this.Controls.Add(this.pointsLabel);
 			this.Controls.Add(this.adjustNumericUpDown);
 			this.Controls.Add(this.adjustLabel);
-			this.Controls.Add(this.driverComboBox);
+			this.Controls.Add(this.valueTextBox);
 			this.Controls.Add(this.driverLabel);
+			this.Controls.Add(this.captionLabel);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;
-			this.MaximumSize = new System.Drawing.Size(300, 175);
+			this.MaximumSize = new System.Drawing.Size(300, 200);
 			this.MinimizeBox = false;
-			this.MinimumSize = new System.Drawing.Size(300, 175);
-			this.Name = "CustomisePointsDialog";
+			this.MinimumSize = new System.Drawing.Size(300, 200);
+			this.Name = "AdjustPointsDialog";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Customise Points";
@@ -155,57 +166,55 @@ namespace LFSPoints {
 		#endregion
 
 		#region Constructors
-		public CustomisePointsDialog(Championships.Championship championship, string selectedDriver) {
+		public AdjustPointsDialog(string title, string caption) {
 			InitializeComponent();
-			this.championship = championship;
-			UpdateDriversComboBox(selectedDriver);
+			this.Text = title;
+			captionLabel.Text = caption;
 
 			// Set the selected control
 			this.ActiveControl = this.applyButton;
 		}
 		#endregion
 
-		#region Custom Methods
-		private void UpdateDriversComboBox(string selectedDriver) {
-			// Update the combobox to the latest drivers
-			driverComboBox.Items.Clear();
-			foreach (var driver in championship.CalculatePoints()) {
-				driverComboBox.Items.Add(driver.Key);
-				if (selectedDriver == null) {
-					selectedDriver = driver.Key;
-				}
-			}
-			driverComboBox.Text = selectedDriver;
+		#region Properties
+		/// <summary>
+		/// Gets or sets the driver or team whose points are adjusted.
+		/// </summary>
+		public string Value {
+			get { return valueTextBox.Text; }
+			set { valueTextBox.Text = value; }
 		}
 
+		/// <summary>
+		/// Gets or sets the points adjustment.
+		/// </summary>
+		public int Adjustment {
+			get { return (int)adjustNumericUpDown.Value; }
+			set { adjustNumericUpDown.Value = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the points before the adjustment.
+		/// </summary>
+		public int Points {
+			get { return points; }
+			set {
+				points = value;
+				UpdatePointsTextBox();
+			}
+		}
+		#endregion
+
+		#region Custom Methods
 		private void UpdatePointsTextBox() {
-			string driverName = driverComboBox.Text;
-			int currentPointsAdjust = championship.CalculatePoints()[driverName];
-			pointsTextBox.Text = currentPointsAdjust.ToString();
+			int pointsTotal = points + Adjustment;
+			pointsTextBox.Text = pointsTotal.ToString();
 		}
 		#endregion
 
 		#region Control Events
-		private void OnSelectedDriverChanged(object sender, EventArgs e) {
-			UpdatePointsTextBox();
-		}
-
 		private void OnAdjustValueChanged(object sender, EventArgs e) {
-			string driverName = driverComboBox.Text;
-			int customPointsAdjust = (int)adjustNumericUpDown.Value;
-			int currentPointsAdjust = championship.CalculatePoints()[driverName];
-			int pointsTotal = customPointsAdjust += currentPointsAdjust;
-			pointsTextBox.Text = pointsTotal.ToString();
-		}
-
-		private void OnApplyButtonClick(Object sender, EventArgs e) {
-			string driverName = driverComboBox.Text;
-			int customPointsAdjust = (int)adjustNumericUpDown.Value;
-			if (championship.CustomPoints.ContainsKey(driverName)) {
-				championship.CustomPoints[driverName] = customPointsAdjust;
-			} else {
-				championship.CustomPoints.Add(driverName, customPointsAdjust);
-			}
+			UpdatePointsTextBox();
 		}
 		#endregion
 

@@ -17,12 +17,14 @@ namespace LFSPoints
         /// the result's data on the matching labels.
         /// </summary>
         /// <param name="result">Result whose properties are being shown.</param>
-        public ResultPropertiesDialog(Replays.Result result)
+        public ResultPropertiesDialog(Championships.Result result)
         {
             InitializeComponent();
 
+            driverName = result.PlayerName;
+
             this.Text = String.Format("{0} Properties", result.PlayerName);
-            playerNameDisplayLabel.Text = result.PlayerName;
+            playerNameTextBox.Text = result.PlayerName;
             if (result.LFSUserName == String.Empty)
             {
                 lfsUsernameDisplayLabel.Text = "(Unknown)";
@@ -54,6 +56,28 @@ namespace LFSPoints
 
         #endregion
 
+        #region Driver Name
+
+        private string driverName;
+
+        /// <summary>
+        /// Gets the player name as it was edited.
+        /// </summary>
+        public string DriverName
+        {
+            get { return playerNameTextBox.Text; }
+        }
+
+        /// <summary>
+        /// Gets whether the player name was edited.
+        /// </summary>
+        public bool DriverNameChanged
+        {
+            get { return DriverName != driverName; }
+        }
+
+        #endregion
+
         #region Cleanup
 
         /// <summary>
@@ -76,7 +100,9 @@ namespace LFSPoints
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage resultsTabPage;
         private System.Windows.Forms.Label playerNameLabel;
-        private System.Windows.Forms.Label playerNameDisplayLabel;
+        private System.Windows.Forms.TextBox playerNameTextBox;
+        private System.Windows.Forms.Button okButton;
+        private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Label lfsUsernameLabel;
         private System.Windows.Forms.Label lfsUsernameDisplayLabel;
         private System.Windows.Forms.Label numberPlateDisplayLabel;
@@ -113,7 +139,9 @@ namespace LFSPoints
             this.tabControl = new System.Windows.Forms.TabControl();
             this.resultsTabPage = new System.Windows.Forms.TabPage();
             this.playerNameLabel = new System.Windows.Forms.Label();
-            this.playerNameDisplayLabel = new System.Windows.Forms.Label();
+            this.playerNameTextBox = new System.Windows.Forms.TextBox();
+            this.okButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
             this.lfsUsernameLabel = new System.Windows.Forms.Label();
             this.lfsUsernameDisplayLabel = new System.Windows.Forms.Label();
             this.numberPlateLabel = new System.Windows.Forms.Label();
@@ -181,7 +209,7 @@ namespace LFSPoints
             this.resultsTabPage.Controls.Add(this.numberPlateLabel);
             this.resultsTabPage.Controls.Add(this.lfsUsernameDisplayLabel);
             this.resultsTabPage.Controls.Add(this.lfsUsernameLabel);
-            this.resultsTabPage.Controls.Add(this.playerNameDisplayLabel);
+            this.resultsTabPage.Controls.Add(this.playerNameTextBox);
             this.resultsTabPage.Controls.Add(this.playerNameLabel);
             this.resultsTabPage.Location = new System.Drawing.Point(4, 22);
             this.resultsTabPage.Name = "resultsTabPage";
@@ -200,14 +228,33 @@ namespace LFSPoints
             this.playerNameLabel.TabIndex = 0;
             this.playerNameLabel.Text = "Player Name:";
             // 
-            // playerNameDisplayLabel
+            // playerNameTextBox
             // 
-            this.playerNameDisplayLabel.AutoSize = true;
-            this.playerNameDisplayLabel.Location = new System.Drawing.Point(110, 10);
-            this.playerNameDisplayLabel.Name = "playerNameDisplayLabel";
-            this.playerNameDisplayLabel.Size = new System.Drawing.Size(63, 13);
-            this.playerNameDisplayLabel.TabIndex = 1;
-            this.playerNameDisplayLabel.Text = "Placeholder";
+            this.playerNameTextBox.Location = new System.Drawing.Point(110, 7);
+            this.playerNameTextBox.Name = "playerNameTextBox";
+            this.playerNameTextBox.Size = new System.Drawing.Size(180, 20);
+            this.playerNameTextBox.TabIndex = 1;
+            this.playerNameTextBox.Text = "Placeholder";
+            // 
+            // okButton
+            // 
+            this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.okButton.Location = new System.Drawing.Point(155, 368);
+            this.okButton.Name = "okButton";
+            this.okButton.Size = new System.Drawing.Size(75, 23);
+            this.okButton.TabIndex = 1;
+            this.okButton.Text = "OK";
+            this.okButton.UseVisualStyleBackColor = true;
+            // 
+            // cancelButton
+            // 
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Location = new System.Drawing.Point(236, 368);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(75, 23);
+            this.cancelButton.TabIndex = 2;
+            this.cancelButton.Text = "Cancel";
+            this.cancelButton.UseVisualStyleBackColor = true;
             // 
             // lfsUsernameLabel
             // 
@@ -447,13 +494,17 @@ namespace LFSPoints
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(317, 366);
+            this.AcceptButton = this.okButton;
+            this.CancelButton = this.cancelButton;
+            this.ClientSize = new System.Drawing.Size(317, 396);
             this.Controls.Add(this.tabControl);
+            this.Controls.Add(this.okButton);
+            this.Controls.Add(this.cancelButton);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
-            this.MaximumSize = new System.Drawing.Size(325, 400);
+            this.MaximumSize = new System.Drawing.Size(325, 430);
             this.MinimizeBox = false;
-            this.MinimumSize = new System.Drawing.Size(325, 400);
+            this.MinimumSize = new System.Drawing.Size(325, 430);
             this.Name = "ResultPropertiesDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -68,7 +68,7 @@ namespace LFSPoints.Forms
             pointsColumn = new DataGridViewTextBoxColumn();
 
             this.Controls.Add(this.tableLayoutPanel2);
-            this.Location = new Point(4, 22);
+            this.Location = new System.Drawing.Point(4, 22);
             this.Name = string.Format("{0}TabPage", pointsAllocation.Title);
             this.Padding = new Padding(3);
             this.Size = new Size(174, 418);
@@ -221,7 +221,7 @@ namespace LFSPoints.Forms
             this.pointsDataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.pointsDataGridView.Columns.AddRange(new DataGridViewColumn[] { positionColumn, pointsColumn });
             this.pointsDataGridView.Dock = DockStyle.Fill;
-            this.pointsDataGridView.Location = new Point(3, 3);
+            this.pointsDataGridView.Location = new System.Drawing.Point(3, 3);
             this.pointsDataGridView.Name = "pointsAllocationDataGridView";
             this.pointsDataGridView.RowHeadersVisible = false;
             this.pointsDataGridView.Size = new Size(162, 296);

@@ -8,9 +8,7 @@ using System.Windows.Forms;
 
 using LFSPoints.Championships;
 using LFSPoints.Extensions;
-using LFSPoints.Forms.Tasks;
 using LFSPoints.Properties;
-using LFSPoints.Tasks;
 using LFSPoints.Tracks;
 using LFSPoints.Cars;
 
@@ -811,6 +809,7 @@ namespace LFSPoints.Forms
                 pointsAllocationToolStripMenuItem.DropDownItems.Add(item);
             }
             
+            addQualifyingToolStripMenuItem.Visible = GetSelectedReplay().Type == ReplayType.Race;
             if (GetSelectedReplay().Excluded)
             {
                 excludeReplaysToolStripMenuItem.Checked = true;
@@ -1508,6 +1507,7 @@ namespace LFSPoints.Forms
                         UpdateResultsView();
                         UpdateDriversChampionshipView();
                         UpdateTeamsChampionshipView();
+                        UpdateFormTitle();
                     }
                 }
             }
@@ -1858,6 +1858,10 @@ namespace LFSPoints.Forms
                     try
                     {
                         replay.AddQualifying(new Replay(dialog.FileName));
+                        championship.Updated = true;
+                        UpdateResultsView();
+                        UpdateDriversChampionshipView();
+                        UpdateFormTitle();
                     }
                     catch (ReplayException ex)
                     {
