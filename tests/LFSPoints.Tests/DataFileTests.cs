@@ -17,6 +17,8 @@ namespace LFSPoints.Tests
         public void SettingsReadBackWhatWasWritten()
         {
             string file = Path.Combine(directory, "Config.xml");
+            foreach (string recentFile in Settings.GetGroup(SettingNames.RecentFiles))
+                Settings.RemoveGroupItem(SettingNames.RecentFiles, recentFile);
             Settings.Set(SettingNames.Width, 1024);
             Settings.Set(SettingNames.Maximised, true);
             Settings.Set(SettingNames.SavePath, "Saves");
