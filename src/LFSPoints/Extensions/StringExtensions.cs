@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace LFSPoints.Extensions
@@ -16,7 +17,7 @@ namespace LFSPoints.Extensions
             string[] kept = new string[parts + 1];
             kept[0] = names[0];
             kept[1] = "...";
-            System.Array.Copy(names, names.Length - (parts - 1), kept, 2, parts - 1);
+            Array.Copy(names, names.Length - (parts - 1), kept, 2, parts - 1);
             return string.Join(Path.DirectorySeparatorChar.ToString(), kept);
         }
     }
