@@ -23,11 +23,7 @@ namespace LFSPoints.Forms
                 for (int i = 0; i < results.Length; i++)
                 {
                     Result result = results[i];
-                    if (result.PlayerName != driver || result.Excluded || replay.GetPercentageComplete(result) < pa.Percent)
-                    {
-                        continue;
-                    }
-                    if (pa.Points[i] != 0 && pa.OmitDisqualified && (result.ConfirmFlags & Championships.Flags.ConfirmFlags.Disqualified) != 0)
+                    if (result.PlayerName != driver || result.Excluded || !Championship.ResultScores(replay, result, i, pa))
                     {
                         continue;
                     }

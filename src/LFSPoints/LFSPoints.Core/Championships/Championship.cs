@@ -157,11 +157,7 @@ namespace LFSPoints.Championships
             Dictionary<string, int> unsortedPoints = this.CalculatePoints();
 
             // And now apply the point adjustments before sorting
-            foreach (KeyValuePair<string, int> pair in this.driversPointAdjustments)
-            {
-                if (unsortedPoints.ContainsKey(pair.Key))
-                    unsortedPoints[pair.Key] += pair.Value;
-            }
+            ApplyAdjustments(unsortedPoints, this.driversPointAdjustments);
 
             return this.SortPoints(unsortedPoints);
         }
@@ -214,11 +210,7 @@ namespace LFSPoints.Championships
                     if (pa == null)
                         throw new ChampionshipException("There was no points allocation found for the replay");
 
-                    if (replay.GetPercentageComplete(replayResult) < pa.Percent)
-                        continue;
-
-                    // Check to see if DQ's have to be exlucded
-                    if (pa.Points[replayPosition] != 0 && pa.OmitDisqualified && ((replayResult.ConfirmFlags & Flags.ConfirmFlags.Disqualified) != 0))
+                    if (!ResultScores(replay, replayResult, replayPosition, pa))
                         continue;
                     
                     // Add the points to the player, making an entry in the dictionary if ther ewasn't one
@@ -270,6 +262,26 @@ namespace LFSPoints.Championships
 
             return unsortedPoints;
         }
+        /// <summary>
+        /// Gets whether a result at a position of its replay scores under a points allocation: enough of the replay
+        /// was done, and it was not disqualified where those are omitted.
+        /// </summary>
+        public static bool ResultScores(Replay replay, Result result, int replayPosition, PointsAllocation pa)
+        {
+            if (replay.GetPercentageComplete(result) < pa.Percent)
+                return false;
+
+            // Check to see if DQ's have to be exlucded
+            return !(pa.Points[replayPosition] != 0 && pa.OmitDisqualified && ((result.ConfirmFlags & Flags.ConfirmFlags.Disqualified) != 0));
+        }
+        private static void ApplyAdjustments(Dictionary<string, int> points, Dictionary<string, int> adjustments)
+        {
+            foreach (KeyValuePair<string, int> pair in adjustments)
+            {
+                if (points.ContainsKey(pair.Key))
+                    points[pair.Key] += pair.Value;
+            }
+        }
         private PointsCollection SortPoints(Dictionary<string, int> points)
         {
             PointsCollection sortedPoints = new PointsCollection();
@@ -316,11 +328,7 @@ namespace LFSPoints.Championships
             Dictionary<string, int> unsortedPoints = this.CalculateTeamPoints(driverPoints);
 
             // And now apply the team point adjustments before sorting
-            foreach (KeyValuePair<string, int> pair in this.teamPointAdjustments)
-            {
-                if (unsortedPoints.ContainsKey(pair.Key))
-                    unsortedPoints[pair.Key] += pair.Value;
-            }
+            ApplyAdjustments(unsortedPoints, this.teamPointAdjustments);
 
             return this.SortPoints(unsortedPoints);
         }
