@@ -645,7 +645,7 @@ namespace LFSPoints
 
         private void OnResultsCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Right) return;
+            if (e.Button != MouseButtons.Right || e.RowIndex == -1) return;
 
             resultsDataGridView.ClearSelection();
             resultsDataGridView.Rows[e.RowIndex].Selected = true;
@@ -659,7 +659,8 @@ namespace LFSPoints
                 Program.ShowInfo("No replay result selected.");
                 return;
             }
-            int index = resultsDataGridView.SelectedRows[0].Index;
+            // The grid may be sorted: the row's position, not its index, says which result it shows
+            int index = (int)resultsDataGridView.SelectedRows[0].Cells[0].Value - 1;
             Result result = replay.Results[index];
             var dialog = new ResultPropertiesDialog(result);
             dialog.ShowDialog();

@@ -646,7 +646,7 @@ namespace LFSPoints.Forms
             this.championshipTableLayoutPanel.ColumnCount = 2;
             this.championshipTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 225F));
             this.championshipTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.championshipTableLayoutPanel.Controls.Add(this.teamsChampionshipGroupBox, 0, 1);
+            this.championshipTableLayoutPanel.Controls.Add(this.teamsChampionshipGroupBox, 1, 1);
             this.championshipTableLayoutPanel.Controls.Add(this.pointsAllocationGroupBox, 0, 0);
             this.championshipTableLayoutPanel.Controls.Add(this.driversChampionshipGroupBox, 1, 0);
             this.championshipTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -77,6 +77,7 @@ namespace LFSPoints
 				else
 				{
 					Program.MessageError("Invalid command line argument.");
+					NewChampionship();
 				}
 			}
 			else
@@ -274,9 +275,13 @@ namespace LFSPoints
 				return;
 			}
 
-			foreach (DataGridViewRow row in replaysDataGridView.SelectedRows)
+			// From the last row up, so that each removal leaves the indices still to come in place.
+			for (int i = replaysDataGridView.Rows.Count - 1; i >= 0; i--)
 			{
-				championship.RemoveReplay(row.Index);
+				if (replaysDataGridView.Rows[i].Selected)
+				{
+					championship.RemoveReplay(i);
+				}
 			}
 
 			UpdateReplaysView();

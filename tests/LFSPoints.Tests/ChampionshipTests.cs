@@ -112,6 +112,7 @@ namespace LFSPoints.Tests
             allocation.FastestLap = 2;
             allocation.Percent = 50;
             championship.AddDriverPointsAdjustment("Bob", 3);
+            championship.AddTeamPointsAdjustment("Red", -2);
             string file = Path.Combine(directory, "season.chp");
 
             championship.Save(file);
@@ -126,6 +127,13 @@ namespace LFSPoints.Tests
             Assert.Equal(50, loaded.GetPointsAllocation("Default").Percent);
             Assert.Equal(Table(championship.CalculatePointsWithAdjustments()), Table(loaded.CalculatePointsWithAdjustments()));
             Assert.Equal("Bob 11, Alice 10", Table(loaded.CalculatePointsWithAdjustments()));
+            Assert.Equal(-2, loaded.GetTeamPointsAdjustment("Red"));
+
+            // A file written before the team adjustments were saved ends after its replays: drop count, "Red" and -2
+            byte[] bytes = File.ReadAllBytes(file);
+            Array.Resize(ref bytes, bytes.Length - 12);
+            File.WriteAllBytes(file, bytes);
+            Assert.Equal(0, new Championship(file).GetTeamPointsAdjustment("Red"));
         }
 
         [Fact]

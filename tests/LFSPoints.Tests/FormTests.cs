@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,12 +14,55 @@ namespace LFSPoints.Tests
     /// </summary>
     public class FormTests : ProgramTestBase
     {
-        private static T Control<T>(Form form, string name)
+        private readonly string file;
+
+        public FormTests()
+        {
+            Settings.Set(SettingNames.Width, 800);
+            Settings.Set(SettingNames.Height, 600);
+            Settings.Set(SettingNames.Maximised, false);
+            Settings.Set(SettingNames.AverageSpeedType, 0);
+            Settings.Set(SettingNames.AverageSpeedSType, 0);
+            file = Path.Combine(directory, "season.chp");
+        }
+
+        private static T Control<T>(Control form, string name)
         {
             System.Type type = form.GetType();
             while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
                 type = type.BaseType;
             return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Invoke(Control form, string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Answers the modal windows that open from now on with these results, in turn; gives their titles.
+        /// </summary>
+        private static List<string> Answer(params DialogResult[] answers)
+        {
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            List<string> titles = new List<string>();
+            System.EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                foreach (Form window in Application.OpenForms)
+                {
+                    if (window.Modal && window.DialogResult == DialogResult.None && queue.Count > 0)
+                    {
+                        titles.Add(window.Text);
+                        window.DialogResult = queue.Dequeue();
+                        break;
+                    }
+                }
+                if (queue.Count == 0)
+                    Application.Idle -= idle;
+            };
+            Application.Idle += idle;
+            return titles;
         }
 
         private static string[] Rows(DataGridView grid)
@@ -31,21 +76,96 @@ namespace LFSPoints.Tests
         [Fact]
         public void TheMainWindowOpensASavedChampionship()
         {
-            Settings.Set(SettingNames.Width, 800);
-            Settings.Set(SettingNames.Height, 600);
-            Settings.Set(SettingNames.Maximised, false);
-            Settings.Set(SettingNames.AverageSpeedType, 0);
-            Settings.Set(SettingNames.AverageSpeedSType, 0);
-            string file = Path.Combine(directory, "season.chp");
-
             using (MainForm form = new MainForm(file))
             {
+                TableLayoutPanel layout = Control<TableLayoutPanel>(form, "championshipTableLayoutPanel");
+                Assert.Equal(new TableLayoutPanelCellPosition(1, 1), layout.GetPositionFromControl(Control<GroupBox>(form, "teamsChampionshipGroupBox")));
                 Assert.Equal("LFSPoints - season", form.Text);
                 Assert.Equal(new[] { "race Blackwood GP Track Reversed" }, Rows(Control<DataGridView>(form, "replaysDataGridView")));
                 Assert.Equal(new[] { "1 Alice", "2 Bob" }, Rows(Control<DataGridView>(form, "driversChampionshipDataGridView")));
                 Assert.Equal(new[] { "1 Red" }, Rows(Control<DataGridView>(form, "teamsChampionshipDataGridView")));
                 Assert.Equal("201.78 Kph", Control<DataGridView>(form, "resultsDataGridView").Rows[0].Cells[7].Value);
                 Assert.Contains(file, Settings.GetGroup(SettingNames.RecentFiles));
+            }
+        }
+
+        [Fact]
+        public void RemovingEveryReplayEmptiesTheTables()
+        {
+            using (MainForm form = new MainForm(file))
+            {
+                Answer(DialogResult.Yes);
+                Invoke(form, "RemoveReplay");
+
+                Assert.Empty(Control<Championship>(form, "championship").Replays);
+                Assert.Empty(Rows(Control<DataGridView>(form, "driversChampionshipDataGridView")));
+                Assert.Empty(Rows(Control<DataGridView>(form, "teamsChampionshipDataGridView")));
+            }
+        }
+
+        [Fact]
+        public void AFailedSaveKeepsTheChampionshipThatWasOpen()
+        {
+            using (MainForm form = new MainForm(file))
+            {
+                Championship open = Control<Championship>(form, "championship");
+                open.FileName = directory;
+
+                // Save first? Yes; then the error that a folder can't be written
+                Answer(DialogResult.Yes, DialogResult.OK);
+                Invoke(form, "OnNewChampionshipMenuClick", null, null);
+                Assert.Same(open, Control<Championship>(form, "championship"));
+
+                Answer(DialogResult.Yes, DialogResult.OK);
+                Invoke(form, "OnOpenRecentFileMenuClick", new ToolStripMenuItem { Tag = file }, null);
+                Assert.Same(open, Control<Championship>(form, "championship"));
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNotAChampionshipOpensAnEmptyOne()
+        {
+            using (MainForm form = new MainForm(file))
+            {
+                List<string> titles = Answer(DialogResult.OK);
+                Invoke(form, "OnOpenRecentFileMenuClick", new ToolStripMenuItem { Tag = replay.FileName }, null);
+
+                Assert.Single(titles);
+                Assert.Empty(Control<Championship>(form, "championship").Replays);
+                Assert.Equal("LFSPoints - Untitled", form.Text);
+            }
+        }
+
+        [Fact]
+        public void ReplayPropertiesOpensTheResultOfTheRowPicked()
+        {
+            using (ReplayPropertiesDialog dialog = new ReplayPropertiesDialog(replay))
+            {
+                DataGridView grid = Control<DataGridView>(dialog, "resultsDataGridView");
+                // A right click on a column header picks no row
+                Invoke(dialog, "OnResultsCellMouseClick", grid, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                grid.Sort(grid.Columns[1], ListSortDirection.Descending);
+                grid.Rows[0].Selected = true;
+
+                List<string> titles = Answer(DialogResult.Cancel);
+                Invoke(dialog, "OnResultsPropertiesClick", null, null);
+                Assert.Equal(new[] { "Bob Properties" }, titles);
+            }
+        }
+
+        [Fact]
+        public void ASortedPointsTableEditsThePositionItShows()
+        {
+            PointsAllocation allocation = championship.GetPointsAllocation("Default");
+            using (PointsAllocationTabPage page = new PointsAllocationTabPage(allocation))
+            {
+                DataGridView grid = Control<DataGridView>(page, "pointsDataGridView");
+                grid.Sort(grid.Columns[1], ListSortDirection.Ascending);
+                int position = (int)grid.Rows[0].Cells[0].Value;
+                grid.Rows[0].Cells[1].Value = "7";
+
+                Assert.Equal(7, allocation.Points[position - 1]);
+                Assert.Equal(10, allocation.Points[0]);
             }
         }
 

@@ -261,18 +261,20 @@ namespace LFSPoints.Forms
         {
             if (e.RowIndex > -1 && e.ColumnIndex == 1)
             {
+                // The grid may be sorted: the row's position, not its index, says which points it holds
+                int index = (int)pointsDataGridView.Rows[e.RowIndex].Cells[0].Value - 1;
                 int result = 0;
                 if (pointsDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null || !int.TryParse(pointsDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out result))
                 {
                     Program.ShowError("The new points allocation must be an integer.");
-                    pointsDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = pointsAllocation.Points[e.RowIndex].ToString();
+                    pointsDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = pointsAllocation.Points[index].ToString();
                         
                 }
                 else
                 {
-                    if (pointsAllocation.Points[e.RowIndex] != result)
+                    if (pointsAllocation.Points[index] != result)
                     {
-                        pointsAllocation.Points[e.RowIndex] = result;
+                        pointsAllocation.Points[index] = result;
                         OnPointsAllocationUpdated();
                     }
                 }

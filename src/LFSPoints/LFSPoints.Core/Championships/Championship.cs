@@ -525,6 +525,14 @@ namespace LFSPoints.Championships
                         }
                     }
 
+                    // Write the team points adjustments last, where files written before them simply end
+                    bw.Write(this.teamPointAdjustments.Count);
+                    foreach (KeyValuePair<string, int> pair in this.teamPointAdjustments)
+                    {
+                        bw.Write(pair.Key);
+                        bw.Write(pair.Value);
+                    }
+
                     this.updated = false;
                     this.fileName = fileName;
                 }
@@ -632,6 +640,16 @@ namespace LFSPoints.Championships
 
                 if (!this.replays.Contains(replay))
                     this.replays.Add(replay);
+            }
+
+            // Read the team points adjustments, which files written before them don't hold
+            this.teamPointAdjustments.Clear();
+            int teamAdjustmentCount = br.BaseStream.Position < br.BaseStream.Length ? br.ReadInt32() : 0;
+            for (int i = 0; i < teamAdjustmentCount; i++)
+            {
+                string key = br.ReadString();
+                int value = br.ReadInt32();
+                this.teamPointAdjustments.Add(key, value);
             }
 
             this.updated = false;

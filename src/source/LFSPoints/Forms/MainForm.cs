@@ -170,7 +170,10 @@ namespace LFSPoints.Forms
                 if (dialogResult == DialogResult.Yes)
                 {
                     // Save before opening
-                    SaveChampionship();
+                    if (!SaveChampionship())
+                    {
+                        return;
+                    }
                 }
                 else if (dialogResult == DialogResult.Cancel)
                 {
@@ -472,6 +475,9 @@ namespace LFSPoints.Forms
         {
             if (championship.Replays.Length == 0)
             {
+                // No replays, no points: empty the tables
+                driversChampionshipDataGridView.Rows.Clear();
+                teamsChampionshipDataGridView.Rows.Clear();
                 return;
             }
             
@@ -539,7 +545,10 @@ namespace LFSPoints.Forms
                                                                   "like to save it before creating a new one?", championship.FriendlyName);
                 if (dialogResult == DialogResult.Yes)
                 {
-                    SaveChampionship();
+                    if (!SaveChampionship())
+                    {
+                        return;
+                    }
                 }
                 else if (dialogResult == DialogResult.Cancel)
                 {
@@ -633,8 +642,7 @@ namespace LFSPoints.Forms
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     championship.FileName = dialog.FileName;
-                    SaveChampionship();
-                    return true;
+                    return SaveChampionship();
                 }
                 return false;
             }
@@ -656,7 +664,10 @@ namespace LFSPoints.Forms
                 if (dialogResult == DialogResult.Yes)
                 {
                     // Save before opening
-                    SaveChampionship();
+                    if (!SaveChampionship())
+                    {
+                        return;
+                    }
                 }
                 else if (dialogResult == DialogResult.Cancel)
                 {
@@ -683,7 +694,17 @@ namespace LFSPoints.Forms
         private void OpenChampionship(string fileName)
         {
             NewChampionship();
-            championship.Load(fileName);                                                                
+            try
+            {
+                championship.Load(fileName);
+            }
+            catch (Exception ex) when (ex is ChampionshipException || ex is IOException)
+            {
+                // Not a championship file, or a damaged one: keep an empty championship
+                Program.ShowError("The file '{0}' could not be opened as a championship: {1}", fileName, ex.Message);
+                NewChampionship();
+                return;
+            }
 
             // Store the file as a recent file
             Settings.SetGroup(SettingNames.RecentFiles, fileName);   
