@@ -26,17 +26,17 @@ namespace LFSPoints.Tests
             file = Path.Combine(directory, "season.chp");
         }
 
-        private static T Control<T>(Control form, string name)
+        private static T Control<T>(Control control, string name)
         {
-            System.Type type = form.GetType();
+            System.Type type = control.GetType();
             while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
                 type = type.BaseType;
-            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
         }
 
-        private static void Invoke(Control form, string name, params object[] args)
+        private static void Invoke(Control control, string name, params object[] args)
         {
-            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+            control.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
         }
 
         /// <summary>
@@ -180,10 +180,9 @@ namespace LFSPoints.Tests
             using (CombineReplaysDialog dialog = new CombineReplaysDialog(championship))
             {
                 CheckedListBox list = Control<CheckedListBox>(dialog, "replaysCheckedListBox");
-                MethodInfo ok = typeof(CombineReplaysDialog).GetMethod("OnOkButtonClick", BindingFlags.Instance | BindingFlags.NonPublic);
                 list.SetItemChecked(0, true);
                 list.SetItemChecked(1, true);
-                ok.Invoke(dialog, new object[] { null, null });
+                Invoke(dialog, "OnOkButtonClick", null, null);
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
 
