@@ -108,9 +108,9 @@ namespace LFSPoints.Forms
             this.championshipTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.teamsChampionshipGroupBox = new System.Windows.Forms.GroupBox();
             this.teamsChampionshipDataGridView = new System.Windows.Forms.DataGridView();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.teamsChampionshipPositionColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.teamsChampionshipTeamColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.teamsChampionshipPointsColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pointsAllocationGroupBox = new System.Windows.Forms.GroupBox();
             this.pointsAllocationTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.pointsAllocationTabControl = new System.Windows.Forms.TabControl();
@@ -682,9 +682,9 @@ namespace LFSPoints.Forms
             this.teamsChampionshipDataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.teamsChampionshipDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.teamsChampionshipDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewTextBoxColumn1,
-            this.dataGridViewTextBoxColumn2,
-            this.dataGridViewTextBoxColumn3});
+            this.teamsChampionshipPositionColumn,
+            this.teamsChampionshipTeamColumn,
+            this.teamsChampionshipPointsColumn});
             this.teamsChampionshipDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.teamsChampionshipDataGridView.GridColor = System.Drawing.SystemColors.ControlLight;
             this.teamsChampionshipDataGridView.Location = new System.Drawing.Point(3, 16);
@@ -696,25 +696,25 @@ namespace LFSPoints.Forms
             this.teamsChampionshipDataGridView.TabIndex = 0;
             this.teamsChampionshipDataGridView.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnTeamsChampionshipDataGridViewCellMouseClick);
             // 
-            // dataGridViewTextBoxColumn1
+            // teamsChampionshipPositionColumn
             // 
-            this.dataGridViewTextBoxColumn1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.dataGridViewTextBoxColumn1.HeaderText = "#";
-            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.ReadOnly = true;
-            this.dataGridViewTextBoxColumn1.Width = 40;
+            this.teamsChampionshipPositionColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.teamsChampionshipPositionColumn.HeaderText = "#";
+            this.teamsChampionshipPositionColumn.Name = "teamsChampionshipPositionColumn";
+            this.teamsChampionshipPositionColumn.ReadOnly = true;
+            this.teamsChampionshipPositionColumn.Width = 40;
             // 
-            // dataGridViewTextBoxColumn2
+            // teamsChampionshipTeamColumn
             // 
-            this.dataGridViewTextBoxColumn2.HeaderText = "Team";
-            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
-            this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            this.teamsChampionshipTeamColumn.HeaderText = "Team";
+            this.teamsChampionshipTeamColumn.Name = "teamsChampionshipTeamColumn";
+            this.teamsChampionshipTeamColumn.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn3
+            // teamsChampionshipPointsColumn
             // 
-            this.dataGridViewTextBoxColumn3.HeaderText = "Points";
-            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
-            this.dataGridViewTextBoxColumn3.ReadOnly = true;
+            this.teamsChampionshipPointsColumn.HeaderText = "Points";
+            this.teamsChampionshipPointsColumn.Name = "teamsChampionshipPointsColumn";
+            this.teamsChampionshipPointsColumn.ReadOnly = true;
             // 
             // pointsAllocationGroupBox
             // 
@@ -1237,9 +1237,9 @@ namespace LFSPoints.Forms
         private GroupBox resultsGroupBox;
         private DataGridView resultsDataGridView;
         private TabControl tabControl;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private DataGridViewTextBoxColumn teamsChampionshipPositionColumn;
+        private DataGridViewTextBoxColumn teamsChampionshipTeamColumn;
+        private DataGridViewTextBoxColumn teamsChampionshipPointsColumn;
         private ToolStripMenuItem avgSpeedToolStripMenuItem;
         private ToolStripMenuItem kphToolStripMenuItem;
         private ToolStripMenuItem mphToolStripMenuItem;

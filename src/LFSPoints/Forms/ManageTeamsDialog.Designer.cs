@@ -16,10 +16,10 @@ namespace LFSPoints.Forms
         private Button addButton;
         private Button removeButton;
         private ContextMenuStrip assignedDriversContextMenuStrip;
-        private ToolStripMenuItem removeToolStripMenuItem;
+        private ToolStripMenuItem assignedDriversRemoveToolStripMenuItem;
         private ContextMenuStrip teamsContextMenuStrip;
-        private ToolStripMenuItem removeToolStripMenuItem1;
-        private Label label1;
+        private ToolStripMenuItem teamsRemoveToolStripMenuItem;
+        private Label hintLabel;
 
         protected override void Dispose(bool disposing)
         {
@@ -44,10 +44,10 @@ namespace LFSPoints.Forms
             addButton = new Button();
             removeButton = new Button();
             assignedDriversContextMenuStrip = new ContextMenuStrip(components);
-            removeToolStripMenuItem = new ToolStripMenuItem();
+            assignedDriversRemoveToolStripMenuItem = new ToolStripMenuItem();
             teamsContextMenuStrip = new ContextMenuStrip(components);
-            removeToolStripMenuItem1 = new ToolStripMenuItem();
-            label1 = new Label();
+            teamsRemoveToolStripMenuItem = new ToolStripMenuItem();
+            hintLabel = new Label();
             teamsGroupBox.SuspendLayout();
             assignedDriversGroupBox.SuspendLayout();
             assignedDriversContextMenuStrip.SuspendLayout();
@@ -119,39 +119,39 @@ namespace LFSPoints.Forms
             removeButton.UseVisualStyleBackColor = true;
             removeButton.Click += OnRemoveButtonClick;
 
-            assignedDriversContextMenuStrip.Items.AddRange(new ToolStripItem[] { removeToolStripMenuItem });
+            assignedDriversContextMenuStrip.Items.AddRange(new ToolStripItem[] { assignedDriversRemoveToolStripMenuItem });
             assignedDriversContextMenuStrip.Name = "assignedDriversContextMenuStrip";
             assignedDriversContextMenuStrip.RenderMode = ToolStripRenderMode.System;
             assignedDriversContextMenuStrip.Size = new Size(114, 26);
 
-            removeToolStripMenuItem.Name = "removeToolStripMenuItem";
-            removeToolStripMenuItem.Size = new Size(113, 22);
-            removeToolStripMenuItem.Text = "Remove";
-            removeToolStripMenuItem.Click += assignedDriversRemoveToolStripMenuItem_Click;
+            assignedDriversRemoveToolStripMenuItem.Name = "assignedDriversRemoveToolStripMenuItem";
+            assignedDriversRemoveToolStripMenuItem.Size = new Size(113, 22);
+            assignedDriversRemoveToolStripMenuItem.Text = "Remove";
+            assignedDriversRemoveToolStripMenuItem.Click += assignedDriversRemoveToolStripMenuItem_Click;
 
-            teamsContextMenuStrip.Items.AddRange(new ToolStripItem[] { removeToolStripMenuItem1 });
+            teamsContextMenuStrip.Items.AddRange(new ToolStripItem[] { teamsRemoveToolStripMenuItem });
             teamsContextMenuStrip.Name = "teamsContextMenuStrip";
             teamsContextMenuStrip.RenderMode = ToolStripRenderMode.System;
             teamsContextMenuStrip.Size = new Size(114, 26);
 
-            removeToolStripMenuItem1.Name = "removeToolStripMenuItem1";
-            removeToolStripMenuItem1.Size = new Size(113, 22);
-            removeToolStripMenuItem1.Text = "Remove";
-            removeToolStripMenuItem1.Click += OnRemoveButtonClick;
+            teamsRemoveToolStripMenuItem.Name = "teamsRemoveToolStripMenuItem";
+            teamsRemoveToolStripMenuItem.Size = new Size(113, 22);
+            teamsRemoveToolStripMenuItem.Text = "Remove";
+            teamsRemoveToolStripMenuItem.Click += OnRemoveButtonClick;
 
-            label1.AutoSize = true;
-            label1.Location = new Point(13, 270);
-            label1.Name = "label1";
-            label1.Size = new Size(345, 26);
-            label1.TabIndex = 6;
-            label1.Text = "To assign or unassign a driver to a team, right-click on their name in the \r\ndrivers championship tab.";
+            hintLabel.AutoSize = true;
+            hintLabel.Location = new Point(13, 270);
+            hintLabel.Name = "hintLabel";
+            hintLabel.Size = new Size(345, 26);
+            hintLabel.TabIndex = 6;
+            hintLabel.Text = "To assign or unassign a driver to a team, right-click on their name in the \r\ndrivers championship tab.";
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(394, 309);
             Controls.Add(removeButton);
             Controls.Add(addButton);
-            Controls.Add(label1);
+            Controls.Add(hintLabel);
             Controls.Add(addTeamTextBox);
             Controls.Add(addTeamLabel);
             Controls.Add(assignedDriversGroupBox);

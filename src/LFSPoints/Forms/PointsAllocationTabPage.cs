@@ -25,8 +25,8 @@ namespace LFSPoints.Forms
         public event EventHandler PointsAllocationUpdated;
 
         private FlowLayoutPanel flowLayoutPanel;
-        private TableLayoutPanel tableLayoutPanel2;
-        private TableLayoutPanel tableLayoutPanel3;
+        private TableLayoutPanel pageTableLayoutPanel;
+        private TableLayoutPanel settingsTableLayoutPanel;
         private Label polePositonLabel;
         private Label fastestLapLabel;
         private Label highestClimbLabel;
@@ -51,8 +51,8 @@ namespace LFSPoints.Forms
             this.pointsAllocation = pointsAllocation;
 
             flowLayoutPanel = new FlowLayoutPanel();
-            tableLayoutPanel2 = new TableLayoutPanel();
-            tableLayoutPanel3 = new TableLayoutPanel();
+            pageTableLayoutPanel = new TableLayoutPanel();
+            settingsTableLayoutPanel = new TableLayoutPanel();
 
             polePositonLabel = new Label();
             polePositionTextBox = new TextBox();
@@ -67,7 +67,7 @@ namespace LFSPoints.Forms
             positionColumn = new DataGridViewTextBoxColumn();
             pointsColumn = new DataGridViewTextBoxColumn();
 
-            this.Controls.Add(this.tableLayoutPanel2);
+            this.Controls.Add(this.pageTableLayoutPanel);
             this.Location = new System.Drawing.Point(4, 22);
             this.Name = string.Format("{0}TabPage", pointsAllocation.Title);
             this.Padding = new Padding(3);
@@ -76,46 +76,46 @@ namespace LFSPoints.Forms
             this.Text = pointsAllocation.Title;
             this.UseVisualStyleBackColor = true;
             // 
-            // pointsAllocationTableLayoutPanel2
+            // pointsAllocationPageTableLayoutPanel
             // 
-            this.tableLayoutPanel2.ColumnCount = 1;
-            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel3, 0, 1);
-            this.tableLayoutPanel2.Controls.Add(this.pointsDataGridView, 0, 0);
-            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel2.Location = new System.Drawing.Point(3, 3);
-            this.tableLayoutPanel2.Name = "pointsAllocationTableLayoutPanel2";
-            this.tableLayoutPanel2.RowCount = 2;
-            this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Absolute, 120F));
-            this.tableLayoutPanel2.Size = new System.Drawing.Size(168, 412);
-            this.tableLayoutPanel2.TabIndex = 0;
+            this.pageTableLayoutPanel.ColumnCount = 1;
+            this.pageTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.pageTableLayoutPanel.Controls.Add(this.settingsTableLayoutPanel, 0, 1);
+            this.pageTableLayoutPanel.Controls.Add(this.pointsDataGridView, 0, 0);
+            this.pageTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pageTableLayoutPanel.Location = new System.Drawing.Point(3, 3);
+            this.pageTableLayoutPanel.Name = "pointsAllocationPageTableLayoutPanel";
+            this.pageTableLayoutPanel.RowCount = 2;
+            this.pageTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.pageTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 120F));
+            this.pageTableLayoutPanel.Size = new System.Drawing.Size(168, 412);
+            this.pageTableLayoutPanel.TabIndex = 0;
             // 
-            // pointsAllocationTableLayoutPanel3
+            // pointsAllocationSettingsTableLayoutPanel
             // 
-            this.tableLayoutPanel3.ColumnCount = 2;
-            this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            this.tableLayoutPanel3.Controls.Add(this.polePositonLabel, 0, 0);
-            this.tableLayoutPanel3.Controls.Add(this.polePositionTextBox, 1, 0);
-            this.tableLayoutPanel3.Controls.Add(this.fastestLapLabel, 0, 1);
-            this.tableLayoutPanel3.Controls.Add(this.fastestLapTextBox, 1, 1);
-            this.tableLayoutPanel3.Controls.Add(this.highestClimbLabel, 0, 2);
-            this.tableLayoutPanel3.Controls.Add(this.highestClimbTextBox, 1, 2);
-            this.tableLayoutPanel3.Controls.Add(this.omitDisqualifiedCheckBox, 0, 4);
-            this.tableLayoutPanel3.Controls.Add(this.percentLabel, 0, 3);
-            this.tableLayoutPanel3.Controls.Add(this.percentNumericUpDown, 1, 3);
-            this.tableLayoutPanel3.Location = new System.Drawing.Point(0, 302);
-            this.tableLayoutPanel3.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanel3.Name = "pointsAllocationTableLayoutPanel3";
-            this.tableLayoutPanel3.RowCount = 4;
-            this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-            this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-            this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-            this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-            this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
-            this.tableLayoutPanel3.Size = new System.Drawing.Size(168, 120);
-            this.tableLayoutPanel3.TabIndex = 0;
+            this.settingsTableLayoutPanel.ColumnCount = 2;
+            this.settingsTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            this.settingsTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            this.settingsTableLayoutPanel.Controls.Add(this.polePositonLabel, 0, 0);
+            this.settingsTableLayoutPanel.Controls.Add(this.polePositionTextBox, 1, 0);
+            this.settingsTableLayoutPanel.Controls.Add(this.fastestLapLabel, 0, 1);
+            this.settingsTableLayoutPanel.Controls.Add(this.fastestLapTextBox, 1, 1);
+            this.settingsTableLayoutPanel.Controls.Add(this.highestClimbLabel, 0, 2);
+            this.settingsTableLayoutPanel.Controls.Add(this.highestClimbTextBox, 1, 2);
+            this.settingsTableLayoutPanel.Controls.Add(this.omitDisqualifiedCheckBox, 0, 4);
+            this.settingsTableLayoutPanel.Controls.Add(this.percentLabel, 0, 3);
+            this.settingsTableLayoutPanel.Controls.Add(this.percentNumericUpDown, 1, 3);
+            this.settingsTableLayoutPanel.Location = new System.Drawing.Point(0, 302);
+            this.settingsTableLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.settingsTableLayoutPanel.Name = "pointsAllocationSettingsTableLayoutPanel";
+            this.settingsTableLayoutPanel.RowCount = 4;
+            this.settingsTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
+            this.settingsTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
+            this.settingsTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
+            this.settingsTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
+            this.settingsTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
+            this.settingsTableLayoutPanel.Size = new System.Drawing.Size(168, 120);
+            this.settingsTableLayoutPanel.TabIndex = 0;
             // 
             // pointsAllocationPolePositonLabel
             // 
@@ -177,7 +177,7 @@ namespace LFSPoints.Forms
             // pointsAllocationOmitDisqualifiedCheckBox
             // 
             this.omitDisqualifiedCheckBox.AutoSize = true;
-            tableLayoutPanel3.SetColumnSpan(this.omitDisqualifiedCheckBox, 2);
+            settingsTableLayoutPanel.SetColumnSpan(this.omitDisqualifiedCheckBox, 2);
             this.omitDisqualifiedCheckBox.Location = new System.Drawing.Point(3, 93);
             this.omitDisqualifiedCheckBox.Margin = new Padding(6, 3, 3, 3);
             this.omitDisqualifiedCheckBox.Name = "pointsAllocationOmitDisqualifiedCheckBox";

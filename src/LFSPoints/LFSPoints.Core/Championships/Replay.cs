@@ -122,9 +122,9 @@ namespace LFSPoints.Championships
 		#region Public Methods
 		
 		/// <summary>
-		/// Parse the replay file (actually only works for .lfsr files)
+		/// Parse the replay file (actually only works for .mpr files)
 		/// </summary>
-		/// <param name="fileName">Name of the lfsr file</param>
+		/// <param name="fileName">Name of the mpr file</param>
 		public void Parse(string fileName)
 		{
 			using (FileStream fs = new FileStream(fileName, FileMode.Open)) {
