@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using LFSPoints.Championships;
+using LFSPoints.Championships.Flags;
 using LFSPoints.Tracks;
 
 namespace LFSPoints
@@ -101,42 +102,42 @@ namespace LFSPoints
                     immediateStartDisplayLabel.Text = ImmediateStartFlags.No.ToString();
                     break;
             }
-            switch ((byte)replay.Skill)
+            switch (replay.Skill)
             {
-                case (byte)(0x01):
+                case SkillTypes.Learner:
                     skillDisplayLabel.Text = SkillFlags.Learner.ToString();
                     break;
-                case (byte)(0x00):
+                case SkillTypes.Newbie:
                     skillDisplayLabel.Text = SkillFlags.Newbie.ToString();
                     break;
-                case (byte)(0x02):
+                case SkillTypes.OK:
                     skillDisplayLabel.Text = SkillFlags.OK.ToString();
                     break;
-                case (byte)(0x03):
+                case SkillTypes.Quick:
                     skillDisplayLabel.Text = SkillFlags.Quick.ToString();
                     break;
                 default:
                     skillDisplayLabel.Text = SkillFlags.Pro.ToString();
                     break;
             }
-            switch ((byte)replay.Weather)
+            switch (replay.Weather)
             {
-                case 0x00:
+                case WeatheTypes.Clear:
                     weatherDisplayLabel.Text = WeatherFlags.Clear.ToString();
                     break;
-                case 0x01:
+                case WeatheTypes.Cloudy:
                     weatherDisplayLabel.Text = WeatherFlags.Cloudy.ToString();
                     break;
                 default:
                     weatherDisplayLabel.Text = WeatherFlags.Sunset.ToString();
                     break;
             }
-            switch ((byte)replay.Wind)
+            switch (replay.Wind)
             {
-                case 0x01:
+                case WindTypes.Low:
                     windDisplayLabel.Text = WindFlags.Low.ToString();
                     break;
-                case 0x02:
+                case WindTypes.High:
                     windDisplayLabel.Text = WindFlags.High.ToString();
                     break;
                 default:

@@ -344,7 +344,7 @@ namespace LFSPoints.Forms
         {
             if (replaysDataGridView.SelectedRows.Count > 0)
             {
-                if ((e.KeyValue == 46) || (e.KeyValue == 8))
+                if ((e.KeyCode == Keys.Delete) || (e.KeyCode == Keys.Back))
                 {
                     RemoveReplay();
                 }
@@ -1109,7 +1109,7 @@ namespace LFSPoints.Forms
         {
             if (resultsDataGridView.SelectedRows.Count > 0)
             {
-                if ((e.KeyValue == 46) || (e.KeyValue == 8))
+                if ((e.KeyCode == Keys.Delete) || (e.KeyCode == Keys.Back))
                 {
                     RemoveResult();
                 }

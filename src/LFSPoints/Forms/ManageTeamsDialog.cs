@@ -193,7 +193,7 @@ namespace LFSPoints.Forms
 
         private void addTeamTextBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if ((e.KeyValue == 13) &&
+            if ((e.KeyCode == Keys.Enter) &&
                 (addTeamTextBox.Text.Length > 0))
             {
                 AddTeam();

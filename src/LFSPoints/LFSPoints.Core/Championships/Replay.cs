@@ -133,7 +133,7 @@ namespace LFSPoints.Championships
 					br.Read(header, 0, HeaderLength);
 					
 					// Check the file is right
-					if (GetString(header, 0, 6) != Header) {
+					if (GetString(header, 0, Header.Length) != Header) {
 						throw new ReplayException(string.Format("Incorrect header found in replay file '{0}'", fileName));
 					}
 					
