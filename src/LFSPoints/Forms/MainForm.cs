@@ -248,7 +248,7 @@ namespace LFSPoints.Forms
             }
             replayRow.CreateCells(replaysDataGridView,
                                   replay.FriendlyName,
-                                  TrackManager.GetTrackName(replay.TrackName, (int)replay.Config, replay.Reversed),
+                                  TrackManager.GetTrackName(replay.TrackName, replay.Config, replay.Reversed),
                                   replay.Laps,
                                   replay.NumFinished,
                                   replay.LFSVersion,
@@ -1553,7 +1553,7 @@ namespace LFSPoints.Forms
                     dialog.InitialDirectory = Settings.GetString(SettingNames.ExportPath);
                 }
                 dialog.FilterIndex = Settings.GetInt32(SettingNames.ResultExportIndex);
-                dialog.FileName = string.Format("{0} - {1} - {2}", replay.FriendlyName, TrackManager.GetTrackName(replay.TrackName, (int)replay.Config, replay.Reversed), replay.Laps);
+                dialog.FileName = string.Format("{0} - {1} - {2}", replay.FriendlyName, TrackManager.GetTrackName(replay.TrackName, replay.Config, replay.Reversed), replay.Laps);
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {

@@ -468,7 +468,7 @@ namespace LFSPoints.Championships
                         bw.Write(pa.Title);
                         bw.Write(pa.Points.Length);
                         foreach (int point in pa.Points)
-                            bw.Write((int)point);
+                            bw.Write(point);
                     }
 
                     // Write the drivers points adjustments

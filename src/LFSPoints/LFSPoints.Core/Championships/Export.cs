@@ -75,7 +75,7 @@ namespace LFSPoints.Championships
             xml.WriteString(replay.TrackName);
             xml.WriteEndElement();
             xml.WriteStartElement("FullTrackName");
-            xml.WriteString(TrackManager.GetTrackName(replay.TrackName, (int)replay.Config, replay.Reversed));
+            xml.WriteString(TrackManager.GetTrackName(replay.TrackName, replay.Config, replay.Reversed));
             xml.WriteEndElement();
             xml.WriteStartElement("Config");
             xml.WriteString(replay.Config.ToString());
@@ -241,7 +241,7 @@ namespace LFSPoints.Championships
                     xml.WriteString(driverPosition.ToString());
                     xml.WriteEndAttribute();
                     xml.WriteStartAttribute("Name");
-                    xml.WriteString(driver.Name.ToString());
+                    xml.WriteString(driver.Name);
                     xml.WriteEndAttribute();
                     if (string.IsNullOrEmpty(TeamManager.GetDriversTeam(driver.Name)))
                     {
@@ -275,7 +275,7 @@ namespace LFSPoints.Championships
                     xml.WriteString(driverPosition.ToString());
                     xml.WriteEndAttribute();
                     xml.WriteStartAttribute("Name");
-                    xml.WriteString(team.Name.ToString());
+                    xml.WriteString(team.Name);
                     xml.WriteEndAttribute();
                     xml.WriteStartAttribute("Points");
                     xml.WriteString(team.Allocation.ToString());
@@ -365,7 +365,7 @@ namespace LFSPoints.Championships
         }
         public static void UBB(Replay replay, TextWriter tw)
         {
-            tw.WriteLine("{3}Track: {0} {1} {2}", replay.TrackName, TrackManager.GetTrackName(replay.TrackName, (int)replay.Config, replay.Reversed), Championship.GetRevText(replay), Environment.NewLine);
+            tw.WriteLine("{3}Track: {0} {1} {2}", replay.TrackName, TrackManager.GetTrackName(replay.TrackName, replay.Config, replay.Reversed), Championship.GetRevText(replay), Environment.NewLine);
             tw.WriteLine("Laps: {0}", replay.Laps);
             tw.WriteLine("Drivers: {0} / {1}", replay.NumFinished, replay.NumPlayers);
             tw.WriteLine("[code]");

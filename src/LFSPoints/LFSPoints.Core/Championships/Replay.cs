@@ -184,8 +184,8 @@ namespace LFSPoints.Championships
 							r.OverallTime = new Time(GetInt(header, 68));
 							r.BestLapTime = new Time(GetInt(header, 72));
 						} else {
-							r.OverallTime = new Time((int)GetByte(header,68),(int)GetByte(header,69),(int)GetByte(header,70),(int)GetByte(header,71));
-							r.BestLapTime = new Time((int)GetByte(header,72),(int)GetByte(header,73),(int)GetByte(header,74),(int)GetByte(header,75));
+							r.OverallTime = new Time(GetByte(header,68),GetByte(header,69),GetByte(header,70),GetByte(header,71));
+							r.BestLapTime = new Time(GetByte(header,72),GetByte(header,73),GetByte(header,74),GetByte(header,75));
 						}
 						r.StartPosition = GetByte(header, 77);
 						r.HandicapMass = GetByte(header, 78);
