@@ -208,6 +208,43 @@ namespace LFSPoints.Tests
             {
                 Assert.Equal(new[] { "Bob 11", "Adjustment -1", "Total 10" }, Rows(Control<DataGridView>(dialog, "calculationDataGridView")));
             }
+
+            // Heats combined: the pole goes to each result from grid 1
+            Replay heat = championship.CombineReplays(new[]
+            {
+                new Replay(new ReplayBuilder().Driver("Alice", 5, 300000, 59000, grid: 1).Driver("Bob", 5, 301000, 59000, grid: 2).Write(directory, "heatA")),
+                new Replay(new ReplayBuilder().Driver("Carol", 5, 302000, 59000, grid: 1).Write(directory, "heatB"))
+            });
+            Assert.Equal(new[] { "heatA: position 1 10", "heatA: pole position 2", "Adjustment 0", "Total 12" },
+                         Calculation(new PointsAllocation("Default") { PolePosition = 2 }, heat, "Alice"));
+
+            // Below the percent rule: the fastest lap and the highest climber go to the best of those who score
+            heat = new Replay(new ReplayBuilder()
+                .Driver("Alice", 5, 300000, 58000, grid: 2)
+                .Driver("Bob", 5, 301000, 57500, grid: 1)
+                .Driver("Eve", 2, 120000, 55000, grid: 6)
+                .Write(directory, "short"));
+            PointsAllocation bonuses = new PointsAllocation("Default") { FastestLap = 1, HighestClimber = 3, Percent = 75 };
+            Assert.Equal(new[] { "short: position 1 10", "short: highest climber 3", "Adjustment 0", "Total 13" },
+                         Calculation(bonuses, heat, "Alice"));
+            Assert.Equal(new[] { "short: position 2 8", "short: fastest lap 1", "Adjustment 0", "Total 9" },
+                         Calculation(bonuses, heat, "Bob"));
+        }
+
+        /// <summary>
+        /// Gives the rows of a driver's calculation in a championship of one replay under an allocation of 10, 8, 6.
+        /// </summary>
+        private static string[] Calculation(PointsAllocation allocation, Replay replay, string driver)
+        {
+            Championship season = new Championship();
+            new[] { 10, 8, 6 }.CopyTo(allocation.Points, 0);
+            season.AddPointsAllocation(allocation);
+            replay.PointsAllocationTitle = allocation.Title;
+            season.AddReplay(replay);
+            using (DriverPointsCalculationDialog dialog = new DriverPointsCalculationDialog(season, driver))
+            {
+                return Rows(Control<DataGridView>(dialog, "calculationDataGridView"));
+            }
         }
     }
 }

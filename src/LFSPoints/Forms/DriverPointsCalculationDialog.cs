@@ -29,15 +29,15 @@ namespace LFSPoints.Forms
                     }
 
                     AddRow(string.Format("{0}: position {1}", replay.FriendlyName, i + 1), pa.Points[i]);
-                    if (pa.PolePosition != 0 && Championship.GetPolePositionDriver(replay) == driver)
+                    if (pa.PolePosition != 0 && result.StartPosition == 1)
                     {
                         AddRow(string.Format("{0}: pole position", replay.FriendlyName), pa.PolePosition);
                     }
-                    if (pa.FastestLap != 0 && Championship.GetFastestLapDriver(replay) == driver)
+                    if (pa.FastestLap != 0 && Championship.GetFastestLapDriver(replay, pa) == driver)
                     {
                         AddRow(string.Format("{0}: fastest lap", replay.FriendlyName), pa.FastestLap);
                     }
-                    if (pa.HighestClimber != 0 && Championship.GetHighestClimberDriver(replay) == driver)
+                    if (pa.HighestClimber != 0 && Championship.GetHighestClimberDriver(replay, pa) == driver)
                     {
                         AddRow(string.Format("{0}: highest climber", replay.FriendlyName), pa.HighestClimber);
                     }

@@ -722,14 +722,16 @@ namespace LFSPoints.Championships
             }
             return driverName;
         }
-        public static string GetFastestLapDriver(Replay replay)
+        public static string GetFastestLapDriver(Replay replay, PointsAllocation pa)
         {
             string driverName = string.Empty;
             Time fastestTimeReplay = new Time();
+            Result[] results = replay.Results;
 
-            foreach (Result result in replay.Results)
+            for (int i = 0; i < results.Length; i++)
             {
-                if (result.Excluded)
+                Result result = results[i];
+                if (result.Excluded || !ResultScores(replay, result, i, pa))
                     continue;
 
                 if (fastestTimeReplay.TotalMilliseconds == 0 || result.BestLapTime.TotalMilliseconds < fastestTimeReplay.TotalMilliseconds)
@@ -741,14 +743,16 @@ namespace LFSPoints.Championships
 
             return driverName;
         }
-        public static string GetHighestClimberDriver(Replay replay)
+        public static string GetHighestClimberDriver(Replay replay, PointsAllocation pa)
         {
             int positionsClimbed = 0;
             string driverName = string.Empty;
+            Result[] results = replay.Results;
 
-            foreach (Result result in replay.Results)
+            for (int i = 0; i < results.Length; i++)
             {
-                if (!result.Excluded && result.StartPosition != 0 && result.PositionsClimbed > positionsClimbed)
+                Result result = results[i];
+                if (!result.Excluded && ResultScores(replay, result, i, pa) && result.StartPosition != 0 && result.PositionsClimbed > positionsClimbed)
                 {
                     positionsClimbed = result.PositionsClimbed;
                     driverName = result.PlayerName;
