@@ -663,8 +663,10 @@ namespace LFSPoints
             // The grid may be sorted: the row's position, not its index, says which result it shows
             int index = (int)resultsDataGridView.SelectedRows[0].Cells[0].Value - 1;
             Result result = replay.Results[index];
-            var dialog = new ResultPropertiesDialog(result);
-            dialog.ShowDialog();
+            using (var dialog = new ResultPropertiesDialog(result))
+            {
+                dialog.ShowDialog();
+            }
         }
 
         private void SelectedTabChanged(object sender, EventArgs e)

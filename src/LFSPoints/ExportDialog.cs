@@ -91,7 +91,7 @@ namespace LFSPoints {
 
 		private void OnExportButtonClick(object sender, EventArgs e) {
 			// Make sure a valid export option exists
-			if (!Settings.ExportChampionships && !Settings.ExportReplays) {
+			if (exportChampionshipCheckBox.Enabled && !Settings.ExportChampionships && !Settings.ExportReplays) {
 				Program.MessageInfo("You must select either replay or championship data to have exported.");
 				return;
 			}

@@ -111,6 +111,7 @@ namespace LFSPoints
 				{
 					case DialogResult.Yes:
 						SaveChampionship();
+						e.Cancel = championship.Updated;
 						break;
 
 					case DialogResult.Cancel:
@@ -186,6 +187,10 @@ namespace LFSPoints
 				{
 					case DialogResult.Yes:
 						SaveChampionship();
+						if (championship.Updated == true)
+						{
+							return;
+						}
 						break;
 
 					case DialogResult.Cancel:
@@ -380,7 +385,7 @@ namespace LFSPoints
 			{
 				newPoints = Convert.ToInt32(pointsDataGridView[e.ColumnIndex, e.RowIndex].Value);
 			}
-			catch (FormatException)
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException)
 			{
 				Program.MessageInfo("The new point must be an integer.");
 				pointsDataGridView[e.ColumnIndex, e.RowIndex].Value = championship.PointAllocations[e.RowIndex].ToString();
@@ -402,7 +407,7 @@ namespace LFSPoints
 			{
 				newPoints = Convert.ToInt32(fastestLapTextBox.Text);
 			}
-			catch (FormatException)
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException)
 			{
 				Program.MessageInfo("The new fastest lap points must be an integer.");
 				fastestLapTextBox.Text = championship.FastestLapPoints.ToString();
@@ -423,7 +428,7 @@ namespace LFSPoints
 			{
 				newPoints = Convert.ToInt32(polePositionTextBox.Text);
 			}
-			catch (FormatException)
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException)
 			{
 				Program.MessageInfo("The new pole position points must be an integer.");
 				polePositionTextBox.Text = championship.PolePositionPoints.ToString();
@@ -443,7 +448,7 @@ namespace LFSPoints
 			{
 				newPoints = Convert.ToInt32(highestClimberTextBox.Text);
 			}
-			catch (FormatException)
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException)
 			{
 				Program.MessageInfo("The new highest climber points must be an integer.");
 				highestClimberTextBox.Text = championship.HigestClimberPoints.ToString();
@@ -503,6 +508,10 @@ namespace LFSPoints
 						return;
 					case DialogResult.Yes:
 						SaveChampionship();
+						if (championship.Updated == true)
+						{
+							return;
+						}
 						break;
 				}
 			}
@@ -599,6 +608,10 @@ namespace LFSPoints
 				{
 					case DialogResult.Yes:
 						SaveChampionship();
+						if (championship.Updated == true)
+						{
+							return;
+						}
 						break;
 
 					case DialogResult.Cancel:

@@ -128,6 +128,8 @@ namespace LFSPoints.Tests
             Assert.Equal(Table(championship.CalculatePointsWithAdjustments()), Table(loaded.CalculatePointsWithAdjustments()));
             Assert.Equal("Bob 11, Alice 10", Table(loaded.CalculatePointsWithAdjustments()));
             Assert.Equal(-2, loaded.GetTeamPointsAdjustment("Red"));
+            using (File.OpenRead(file))
+                Assert.Equal("Round 1", new Championship(file).Replays[0].FriendlyName);
 
             // A file written before the team adjustments were saved ends after its replays: drop count, "Red" and -2
             byte[] bytes = File.ReadAllBytes(file);

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Xml.Linq;
 using LFSPoints.Championships;
@@ -35,18 +36,21 @@ namespace LFSPoints.Tests
             string text = File.ReadAllText(ubb);
             Assert.Contains("[*]Alice - 10pts", text);
             Assert.Contains("[*]Red - 6pts", text);
+            Assert.Contains("[b]Teams Championship[/b]" + Environment.NewLine + Environment.NewLine + "[list=1]", text);
         }
 
         [Fact]
         public void AReplaysResultsExportAsXmlCsvAndUbb()
         {
             string xml = Path.Combine(directory, "race.xml");
+            replay.LapsByte = 101;
             Export.Xml(replay, xml);
             Assert.Equal("race", (string)XElement.Load(xml).Element("Replay").Attribute("Name"));
+            Assert.Equal("110", XElement.Load(xml).Element("Replay").Element("Laps").Value);
 
             string csv = Path.Combine(directory, "race.csv");
             Export.CSV(replay, csv);
-            Assert.StartsWith("Bob,PLATE,XRG,bob,5,AutoShift,0,1,0,58000,301045,", File.ReadAllLines(csv)[1]);
+            Assert.Equal("Bob,PLATE,XRG,bob,5,AutoShift,0,1,0,58000,301045,0,0,0", File.ReadAllLines(csv)[1]);
 
             string ubb = Path.Combine(directory, "race.txt");
             Export.UBB(replay, ubb);

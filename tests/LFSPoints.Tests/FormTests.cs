@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LFSPoints.Championships;
@@ -150,6 +151,23 @@ namespace LFSPoints.Tests
                 List<string> titles = Answer(DialogResult.Cancel);
                 Invoke(dialog, "OnResultsPropertiesClick", null, null);
                 Assert.Equal(new[] { "Bob Properties" }, titles);
+            }
+        }
+
+        [Fact]
+        public void ARightClickBesideTheTeamsPicksNoTeamToRemove()
+        {
+            using (ManageTeamsDialog dialog = new ManageTeamsDialog())
+            {
+                ListBox teams = Control<ListBox>(dialog, "teamsListBox");
+                ListBox drivers = Control<ListBox>(dialog, "assignedDriversListBox");
+                Assert.Equal(new[] { "Bob" }, drivers.Items.Cast<string>());
+
+                Invoke(dialog, "teamsListBox_MouseDown", teams, new MouseEventArgs(MouseButtons.Right, 1, 5, teams.Height - 5, 0));
+
+                Assert.Equal(-1, teams.SelectedIndex);
+                Assert.False(Control<Button>(dialog, "removeButton").Enabled);
+                Assert.Empty(drivers.Items);
             }
         }
 

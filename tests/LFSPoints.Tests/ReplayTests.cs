@@ -40,6 +40,10 @@ namespace LFSPoints.Tests
             Assert.Equal(2, results[0].PositionsClimbed);
             Assert.Equal(-1, results[1].PositionsClimbed);
             Assert.Equal("(+2)", Championship.GetPositionsClimbedText(results[0]));
+
+            // Reading asks no more than read access: root may write any file, so another reader's lock stands in for a read-only file
+            using (File.OpenRead(file))
+                Assert.Equal(2, new Replay(file).Results.Length);
         }
 
         [Fact]

@@ -70,7 +70,7 @@ namespace LFSPoints.Forms
 
         private void OnTeamsListBoxSelectionChanged(object sender, EventArgs e)
         {
-            removeButton.Enabled = true;
+            removeButton.Enabled = teamsListBox.SelectedIndices.Count > 0;
 
             UpdateDriversListBox();
         }
@@ -118,6 +118,7 @@ namespace LFSPoints.Forms
         {
             if (teamsListBox.SelectedIndices.Count == 0)
             {
+                assignedDriversListBox.Items.Clear();
                 return;
             }
 

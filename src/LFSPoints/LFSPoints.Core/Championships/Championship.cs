@@ -541,7 +541,7 @@ namespace LFSPoints.Championships
 
         public void Load(string fileName)
         {
-            using (FileStream fs = File.Open(fileName, FileMode.Open))
+            using (FileStream fs = File.OpenRead(fileName))
             {
                 using (BinaryReader br = new BinaryReader(fs))
                 {

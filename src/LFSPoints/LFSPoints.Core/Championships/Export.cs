@@ -51,7 +51,7 @@ namespace LFSPoints.Championships
             xml.WriteString(replay.Flags.ToString());
             xml.WriteEndElement();
             xml.WriteStartElement("Laps");
-            xml.WriteString(replay.LapsByte.ToString());
+            xml.WriteString(replay.Laps.ToString());
             xml.WriteEndElement();
             xml.WriteStartElement("Skill");
             xml.WriteString(replay.Skill.ToString());
@@ -337,7 +337,7 @@ namespace LFSPoints.Championships
 
                 foreach (var driver in replay.Results)
                 {
-                    tw.WriteLine("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{13}"
+                    tw.WriteLine("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13}"
                         , driver.PlayerName
                         , driver.NumberPlate
                         , driver.ShortCarName
@@ -414,7 +414,7 @@ namespace LFSPoints.Championships
                 }
                 tw.WriteLine("[/list]");
 
-                tw.WriteLine("[b]Teams Championship[/b]", Environment.NewLine);
+                tw.WriteLine("[b]Teams Championship[/b]{0}", Environment.NewLine);
                 tw.WriteLine("[list=1]");
                 foreach (Point team in championship.CaculateTeamPointsWithAdjustments())
                 {

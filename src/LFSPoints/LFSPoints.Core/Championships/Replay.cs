@@ -127,7 +127,7 @@ namespace LFSPoints.Championships
 		/// <param name="fileName">Name of the mpr file</param>
 		public void Parse(string fileName)
 		{
-			using (FileStream fs = new FileStream(fileName, FileMode.Open)) {
+			using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read)) {
 				using (BinaryReader br = new BinaryReader(fs)) {
 					byte[] header = new byte[HeaderLength];
 					br.Read(header, 0, HeaderLength);
